@@ -1,0 +1,9 @@
+namespace VallaVik.Model
+{
+	/// <summary>
+	/// Has no members.
+	/// </summary>
+	class FeesModel
+	{
+	}
+}
