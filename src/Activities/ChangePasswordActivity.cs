@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Widget;
-using VallaVik.Helper;
 using VallaVik.HttpResponce;
 using VallaVik.Model;
 using System;

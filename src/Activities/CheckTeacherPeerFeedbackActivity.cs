@@ -3,7 +3,6 @@ using Android.Content;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using VallaVik.Helper;
 using VallaVik.HttpResponce;
 using VallaVik.Model;
 using VallaVik.SearchDialogFragment;

@@ -2,7 +2,6 @@ using System;
 using Android.App;
 using Android.OS;
 using Android.Widget;
-using VallaVik.Api;
 using VallaVik.Model;
 using Android.Content;
 using System.Data;

@@ -7,7 +7,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using VallaVik.Dialog;
 using VallaVik.HttpResponce;
 using VallaVik.Model;
 using Android.Content.PM;

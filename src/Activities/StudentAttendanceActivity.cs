@@ -7,7 +7,6 @@ using AndroidX.AppCompat.App;
 using Android.Views;
 using Android.Widget;
 using VallaVik.Adapter;
-using VallaVik.Dialog;
 using VallaVik.HttpResponce;
 using VallaVik.Model;
 using System;
@@ -61,6 +60,7 @@ namespace VallaVik.Activities
                 etRemark = FindViewById<EditText>(Resource.Id.edttxtremark);
                 spnTeacher = FindViewById<Spinner>(Resource.Id.spnTeacher);
                 teacherLayout = FindViewById<LinearLayout>(Resource.Id.teacherLayout);
+                FindViewById<Button>(Resource.Id.btnShowQRCode).Click += BtnShowQRCode_Click;
                 sp = Application.Context.GetSharedPreferences("EmployeeLogin", FileCreationMode.Private);
                 EmpCode = sp.GetString("EmpCode", "");
                 FirstName = sp.GetString("FirstName", "");
@@ -122,7 +122,9 @@ namespace VallaVik.Activities
                         q.PutExtra("SubTypeId", SubTypeId);
                     q.PutExtra("subjectId", subjectId);
                     q.PutExtra("sectionId", sectionId);
-                    q.PutExtra("paperId", paperId);
+                    q.PutExtra("paperId", Convert.ToInt32(paperId));
+                    q.PutExtra("subjectName", subjectName);
+                    q.PutExtra("paperName", paperName);
                     // User is never set in this class, so a null is passed on.
                     q.PutExtra("User", User);
                     q.PutExtra("Date", Date);
@@ -143,7 +145,9 @@ namespace VallaVik.Activities
                         q.PutExtra("SubTypeId", SubTypeId);
                     q.PutExtra("subjectId", subjectId);
                     q.PutExtra("sectionId", sectionId);
-                    q.PutExtra("paperId", paperId);
+                    q.PutExtra("paperId", Convert.ToInt32(paperId));
+                    q.PutExtra("subjectName", subjectName);
+                    q.PutExtra("paperName", paperName);
                     q.PutExtra("User", User);
                     q.PutExtra("Date", Date);
                     q.PutExtra("periodId", periodId);
@@ -153,6 +157,29 @@ namespace VallaVik.Activities
             };
         }
 
+
+        /// <summary>
+        /// Opens the class's QR code, carrying the same class keys that a student's scan posts back.
+        /// </summary>
+        private void BtnShowQRCode_Click(object sender, EventArgs e)
+        {
+            Intent q = new Intent(this, typeof(AttendanceQRCodeActivity));
+            q.PutExtra("TeacherId_FK", Convert.ToInt32(EmployeeId));
+            q.PutExtra("SessionId", Convert.ToInt32(sessionid));
+            q.PutExtra("YearId", Convert.ToInt32(yearid));
+            q.PutExtra("SemNo", Convert.ToInt32(semid));
+            q.PutExtra("SubjectType", SubTypeId);
+            q.PutExtra("SubjectId", Convert.ToInt32(subjectId));
+            q.PutExtra("SectionId", Convert.ToInt32(sectionId));
+            q.PutExtra("Paper", Convert.ToInt32(paperId));
+            q.PutExtra("Period", Convert.ToInt32(periodId));
+            q.PutExtra("EMPCode", EmpCode);
+            q.PutExtra("Date", Date);
+            q.PutExtra("subjectName", subjectName);
+            q.PutExtra("paperName", paperName);
+            q.PutExtra("timestamp", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            StartActivity(q);
+        }
 
         private async void BindTeacher()
         {

@@ -4,7 +4,6 @@ using Android.Views;
 using Android.Widget;
 using Java.Lang;
 using VallaVik.Activities;
-using VallaVik.DAL;
 using VallaVik.Model;
 using System;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using VallaVik.Activities;
-using VallaVik.DAL;
 using VallaVik.Model;
 
 

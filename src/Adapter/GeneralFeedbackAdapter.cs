@@ -5,7 +5,6 @@ using Android.Widget;
 using Android.Graphics;
 using Android.Text;
 using VallaVik.Activities;
-using VallaVik.DAL;
 using VallaVik.Model;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using VallaVik.Activities;
-using VallaVik.DAL;
 using VallaVik.Model;
 using System.Collections.Generic;
 using Java.Lang;

@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Widget;
 using Android.Graphics;
 using VallaVik.Model;
-using VallaVik.Api;
 using Android.App;
 using Android.Graphics.Drawables;
 using Android.OS;

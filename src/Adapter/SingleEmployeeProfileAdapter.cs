@@ -5,7 +5,6 @@ using Android.Graphics;
 using Android.Views;
 using Android.Widget;
 using VallaVik.Model;
-using VallaVik.Api;
 using Android.App;
 using Android.Graphics.Drawables;
 using Android.OS;

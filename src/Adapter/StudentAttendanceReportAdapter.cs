@@ -10,7 +10,6 @@ using Android.Widget;
 using Com.Bumptech.Glide;
 using Com.Bumptech.Glide.Request;
 using VallaVik.Activities;
-using VallaVik.Api;
 using VallaVik.Model;
 using System;
 using System.Collections.Generic;

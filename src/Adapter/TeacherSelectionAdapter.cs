@@ -7,7 +7,6 @@ using Android.App;
 using System.Diagnostics;
 using Android.Content;
 using VallaVik.Activities;
-using VallaVik.Api;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.OS;

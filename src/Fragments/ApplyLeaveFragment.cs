@@ -19,7 +19,7 @@ namespace VallaVik.Fragments
 	public class ApplyLeaveFragment : FragmentBase
 	{
 		ListView myLeavelistView;
-		Button btnApplyFeed, btnHistory;
+		Button btnApplyFeed, btnHistory, btnLeaveRequest;
 		LinearLayout header;
 		ISharedPreferences SR, SN;
 		string EmployeeId;	
@@ -39,11 +39,13 @@ namespace VallaVik.Fragments
 			myLeavelistView = (ListView)view.FindViewById(Resource.Id.allLeaveslistView);			
 			btnApplyFeed = (Button)view.FindViewById(Resource.Id.btnApplyLeave);
 			btnHistory = (Button)view.FindViewById(Resource.Id.btnHistory);
+			btnLeaveRequest = (Button)view.FindViewById(Resource.Id.btnLeaveRequest);
 			header = (LinearLayout)view.FindViewById(Resource.Id.header);
 			BindMyLeaves();
 							
 			btnApplyFeed.Click += BtnApplyFeed_Click;
 			btnHistory.Click += BtnHistory_Click;
+			btnLeaveRequest.Click += BtnLeaveRequest_Click;
 		
 			return view;
 		}
@@ -53,6 +55,12 @@ namespace VallaVik.Fragments
 			Intent intent = new Intent(ContainerActivity, typeof(LeaveHistoryActivity));
 			// The NewTask flag starts the activity as a new task rather than on top of the current
 			// one.
+			intent.AddFlags(ActivityFlags.NewTask);
+			StartActivity(intent);
+		}
+		private void BtnLeaveRequest_Click(object sender, EventArgs e)
+		{
+			Intent intent = new Intent(ContainerActivity, typeof(LeaveRequestActivity));
 			intent.AddFlags(ActivityFlags.NewTask);
 			StartActivity(intent);
 		}

@@ -7,7 +7,6 @@ using Android.Widget;
 using VallaVik.Activities;
 using VallaVik.Adapter;
 using VallaVik.HttpResponce;
-using VallaVik.Localstorage.DependencyService;
 using VallaVik.Model;
 using Newtonsoft.Json;
 

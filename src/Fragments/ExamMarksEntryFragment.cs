@@ -6,7 +6,6 @@ using VallaVik.Activities;
 using VallaVik.Adapter;
 using VallaVik.HttpResponce;
 using VallaVik.Model;
-using VallaVik.Settings;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,6 @@ using Android.Content;
 using Android.Views;
 using Android.Widget;
 using VallaVik.Activities;
-using VallaVik.Common;
 using VallaVik.HttpResponce;
 using VallaVik.Model;
 using System;

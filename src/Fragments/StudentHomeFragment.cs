@@ -91,6 +91,7 @@ namespace VallaVik.Fragments
             lin_attendanceqrsemwise= (LinearLayout)view.FindViewById(Resource.Id.lin_attendanceqrsemwise);
             lin_downloadreport = (LinearLayout)view.FindViewById(Resource.Id.lin_Downloaddocs);
             lin_feedbcakstatus = (LinearLayout)view.FindViewById(Resource.Id.lin_feedbcakstatus);
+            lin_result = (LinearLayout)view.FindViewById(Resource.Id.lin_result);
             txtfeedstatus = (TextView)view.FindViewById(Resource.Id.txtFeedstatus);
 
             SR = Application.Context.GetSharedPreferences("Login", FileCreationMode.Private);
@@ -220,6 +221,7 @@ namespace VallaVik.Fragments
             lin_studentmarksheet.Click += Lin_studentmarksheet_Click;
             lin_leaving_certificate.Click += Lin_leaving_certificate_Click;
             lin_attendanceqrsemwise.Click += Lin_attendanceqrsemwise_Click;
+            lin_result.Click += Lin_result_Click;
             return view;
 
         }

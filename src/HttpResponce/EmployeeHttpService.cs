@@ -1,4 +1,3 @@
-using VallaVik.Constants;
 using VallaVik.Model;
 using DrateDex.Models;
 using Newtonsoft.Json;

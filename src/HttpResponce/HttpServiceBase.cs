@@ -1,5 +1,4 @@
 using Android.Content.PM;
-using VallaVik.Constants;
 using VallaVik.Model;
 using System;
 using System.Net.Http;
