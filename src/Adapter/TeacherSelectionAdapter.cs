@@ -4,7 +4,6 @@ using Android.Views;
 using AndroidX.Core.Content;
 using Android.Widget;
 using Android.App;
-using System.Diagnostics;
 using Android.Content;
 using VallaVik.Activities;
 using Android.Graphics;
