@@ -36,9 +36,9 @@ namespace AndroidStub
         {
             if (intent.Component != null) { Looper.Main.Post(() => Launch(intent)); return; }
             var target = intent.Action == Intent.ActionChooser ? intent.extras.Values.GetValueOrDefault(Intent.ExtraIntent) as Intent ?? intent : intent;
-            if (target.Action == Intent.ActionView) Device.Record("browser " + target.Data);
-            else if (target.Action == Intent.ActionSend) Device.Record("share " + target.Type + " " + (target.GetStringExtra(Intent.ExtraText) ?? target.extras.Values.GetValueOrDefault(Intent.ExtraText)));
-            else Device.Record("intent " + target.Action + " " + target.Data);
+            if (target.Action == Intent.ActionView) Device.Record("browser: " + target.Data);
+            else if (target.Action == Intent.ActionSend) Device.Record("share: " + target.Type + " " + (target.GetStringExtra(Intent.ExtraText) ?? target.extras.Values.GetValueOrDefault(Intent.ExtraText)));
+            else Device.Record("intent: " + target.Action + " " + target.Data);
         }
 
         public static void Launch(Intent intent)

@@ -56,7 +56,9 @@ namespace AndroidStub
         public T Invoke<T>(Func<T> func)
         {
             if (IsMainThread || stopped) return func();
-            var task = Task.Factory.StartNew(func, CancellationToken.None, TaskCreationOptions.None, scheduler);
+            Task<T> task;
+            // The driver's context is not the app's: without it the callback keeps the main thread's culture (en-IN).
+            using (ExecutionContext.SuppressFlow()) task = Task.Factory.StartNew(func, CancellationToken.None, TaskCreationOptions.None, scheduler);
             try { return task.GetAwaiter().GetResult(); }
             catch { return default; }
         }
@@ -104,7 +106,7 @@ namespace AndroidStub
         void Crash(Exception e)
         {
             Console.Error.WriteLine("crash on the main thread: " + e);
-            Device.Record("crash " + e.GetType().Name + ": " + e.Message);
+            Device.Record("crash: " + e.GetType().Name + ": " + e.Message);
             Crashed?.Invoke(e);
         }
 

@@ -92,7 +92,9 @@ namespace AndroidStub
                     error = looper.Invoke(() => Act(verb.ToLowerInvariant(), rest));
                     break;
                 case "scan":
-                    if (!Device.Scan(rest)) error = "nothing is waiting for the camera";
+                    int waiting = Device.WaitingForUser;
+                    if (!Device.Scan(rest)) { error = "nothing is waiting for the camera"; break; }
+                    for (int i = 0; i < 200 && Device.WaitingForUser >= waiting; i++) Thread.Sleep(5);
                     break;
                 case "location":
                     var parts = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -141,7 +143,8 @@ namespace AndroidStub
                 case "back":
                     if (dialog != null) { if (dialog.cancelable) dialog.Cancel(); return null; }
                     if (top == null) return "the app is not running";
-                    top.OnBackPressed();
+                    var open = Find(top.ContentView).OfType<AndroidX.DrawerLayout.Widget.DrawerLayout>().FirstOrDefault(d => d.Open);
+                    if (open != null) open.CloseDrawers(); else top.OnBackPressed();
                     return null;
                 case "date":
                     if (!DateTime.TryParseExact(rest, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var date)) return "usage: date YYYY-MM-DD";
@@ -198,8 +201,18 @@ namespace AndroidStub
         }
 
         // A touch goes to the innermost clickable view under the finger; in a list row with none, the list gets an item click.
+        // A view that fills its parent (its only child) lies under the finger too.
         static bool Tap(View view, int row, View list)
         {
+            var inner = view;
+            for (var v = view; v is ViewGroup g && !(v is AdapterView) && !(v is RecyclerView); )
+            {
+                var shown = AndroidStub.Screen.Children(g).Where(c => c.Visibility == ViewStates.Visible).ToList();
+                if (shown.Count != 1) break;
+                v = shown[0];
+                if (Clickable(v)) inner = v;
+            }
+            if (inner != view && !Clickable(view)) view = inner;
             for (var v = view; v != null; v = v == list ? null : v.Parent as View)
             {
                 if (v == list) break;

@@ -58,7 +58,8 @@ namespace Android.Widget
 
     public class Button : TextView
     {
-        public Button(Context context) : base(context) { }
+        // A real Button always has its (theme's) background drawable.
+        public Button(Context context) : base(context) { Background = new Android.Graphics.Drawables.Drawable(); }
     }
 
     public class CompoundButton : Button
@@ -192,7 +193,7 @@ namespace Android.Widget
         public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast(text);
         public static Toast MakeText(Context context, Java.Lang.ICharSequence text, ToastLength duration) => new Toast(text?.ToString());
         public static Toast MakeText(Context context, int resId, ToastLength duration) => new Toast(context.GetString(resId));
-        public void Show() => Device.Record("toast " + text);
+        public void Show() => Device.Record("toast: " + text);
     }
 
     // Adapters: the app's own row builders.
