@@ -41,6 +41,13 @@ namespace AndroidStub
             finally { Interlocked.Decrement(ref waitingForUser); }
         }
 
+        // The app's process ended: what waited for the camera waits no more.
+        public static void ForgetCamera()
+        {
+            camera = null;
+            Volatile.Write(ref waitingForUser, 0);
+        }
+
         // The `scan` command: false when nothing is waiting for the camera.
         public static bool Scan(string text)
         {

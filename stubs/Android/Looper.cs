@@ -59,8 +59,9 @@ namespace AndroidStub
             Task<T> task;
             // The driver's context is not the app's: without it the callback keeps the main thread's culture (en-IN).
             using (ExecutionContext.SuppressFlow()) task = Task.Factory.StartNew(func, CancellationToken.None, TaskCreationOptions.None, scheduler);
-            try { return task.GetAwaiter().GetResult(); }
-            catch { return default; }
+            try { if (!task.Wait(TimeSpan.FromSeconds(30))) throw new TimeoutException("the phone's main thread has been blocked for 30 s (" + State + ")"); }
+            catch (AggregateException) { return default; }
+            return task.Result;
         }
 
         public void Invoke(Action action) => Invoke(() => { action(); return 0; });

@@ -55,6 +55,7 @@ namespace AndroidStub
         void Kill()
         {
             looper.Dispose();
+            Device.ForgetCamera();
             Platform.Stack.Clear();
             Platform.Dialogs.Clear();
         }
@@ -182,7 +183,7 @@ namespace AndroidStub
             switch (verb)
             {
                 case "type":
-                    if (!(view is TextView text) || view is Button) return $"{name} is a {view.GetType().Name}, not a text field";
+                    if (!(view is EditText text)) return $"{name} is a {view.GetType().Name}, not a text field";
                     if (!view.Enabled) return $"{name} is disabled";
                     text.Text = arg;
                     return null;
@@ -196,6 +197,7 @@ namespace AndroidStub
                     spinner.Pick(index);
                     return null;
                 default: // tap
+                    if (!view.Enabled) return $"{name} is disabled";
                     return Tap(view, row, list) ? null : $"{name} does not respond to a tap";
             }
         }

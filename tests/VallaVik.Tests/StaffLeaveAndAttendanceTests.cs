@@ -1,28 +1,121 @@
+using System;
+using System.Globalization;
+using System.Linq;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace VallaVik.Tests
 {
+    /// <summary>Staff jobs E2–E8: profile, check-in/out, attendance history, leave balances, apply, history, approval.</summary>
     public class StaffLeaveAndAttendanceTests : AppTest
     {
-        readonly ITestOutputHelper o;
-        public StaffLeaveAndAttendanceTests(ITestOutputHelper o) { this.o = o; }
-        string R(params string[] c) { string s = null; foreach (var x in c) { s = Phone.Run(x); o.WriteLine("> " + x + "\n" + s); } return s; }
+        static string Day(int days) => DateTime.Today.AddDays(days).ToString("yyyy-MM-dd");
+        static string Dmy(int days) => DateTime.Today.AddDays(days).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+        static string Row(string id, string text) => $"{id} TextView \"{text}\"";
+
+        string CheckInAndOut() => Run("location 22.57 88.36", "tap lin_myattendance", "tap btnSubmit", "button OK", "tap btnSubmit");
 
         [Fact]
-        public void Probe()
+        public void E2_StaffSeesOwnProfile()
         {
-            R("screen");
             LogInEmployee("EMP003", "pass123");
-            var d1 = System.DateTime.Today.AddDays(3).ToString("yyyy-MM-dd"); var d2 = System.DateTime.Today.AddDays(4).ToString("yyyy-MM-dd");
-            R("tap lin_myprofile", "back", "tap lin_leaveapply", "tap btnApplyLeave", "tap btnApplyFeed", "button OK", "pick spnLeave Casual Leave", "tap txtFromDate", "date " + d1, "tap txtToDate", "date " + d2,
-              "tap IsAdjustment", "type txtPurpose Family function", "tap btnApplyFeed", "button OK", "back", "tap btnHistory", "back", "menu nav_LogOut");
+            var s = Run("tap lin_myprofile");
+            Assert.Contains(Row("EUserName", "Arup Kumar Mondal"), s);
+            Assert.Contains(Row("txtemail", "arup.mondal@college.example"), s);
+            Assert.Contains(Row("txtdepartment", "Mathematics"), s);
+        }
+
+        [Fact]
+        public void E3_StaffChecksInAndOutOnCampus()
+        {
+            LogInEmployee("EMP003", "pass123");
+            Assert.Contains("Please submit your attendance in college", Run("location 22.60 88.40", "tap lin_myattendance", "tap btnSubmit"));
+            Run("button OK", "back");
+            var s = CheckInAndOut();
+            Assert.Contains("btnSubmit Button \"Already Submited\" disabled", s);
+            Assert.Contains("Attendance Saved Successfully", s);
+            var today = Api.Data.Punches.Where(p => p.EmployeeId == 3 && p.Time.Date == DateTime.Today).ToList();
+            Assert.Equal(new[] { "Check_In", "Check_Out" }, today.Select(p => p.Status));
+            Assert.All(today, p => Assert.Equal((22.57m, 88.36m), (p.Latitude, p.Longitude)));
+            Assert.Contains("btnSubmit Button \"Alredy Submited\" disabled", Run("button OK", "back", "tap lin_myattendance"));
+        }
+
+        [Fact]
+        public void E4_StaffSeesAttendanceHistory()
+        {
+            LogInEmployee("EMP003", "pass123");
+            CheckInAndOut();
+            Assert.Contains("Please Enter From Date", Run("button OK", "back", "tap lin_attendancelist", "tap Historysearch"));
+            var s = Run("button OK", "tap fromDate", "date " + Day(0), "tap toDate", "date " + Day(0), "tap Historysearch");
+            var p = Api.Data.Punches.Where(x => x.EmployeeId == 3 && x.Time.Date == DateTime.Today).Select(x => x.Time).ToList();
+            var spent = p[1] - p[0];
+            Assert.Contains("(1 rows)", s);
+            Assert.Contains(Row("txtAttDate", "Date : " + Dmy(0)), s);
+            Assert.Contains(Row("txtAttInTime", "Check In : " + p[0].ToString("hh:mm tt", CultureInfo.InvariantCulture)), s);
+            Assert.Contains(Row("txtAttOutTime", "Check Out : " + p[1].ToString("hh:mm tt", CultureInfo.InvariantCulture)), s);
+            Assert.Contains(Row("ttxtAttSpendTime", $"Time Spent : {(int)spent.TotalHours:00}:{spent.Minutes:00}"), s);
+        }
+
+        [Fact]
+        public void E5_StaffSeesLeaveBalances()
+        {
+            LogInEmployee("EMP003", "pass123");
+            var s = Run("tap lin_leaveapply");
+            // Casual Leave: 12 credited, one approved 2-day leave taken.
+            Assert.Matches("\"Casual Leave\"\\s+LeaveCredit TextView \"12\"\\s+LeaveTaken TextView \"2\"\\s+LeaveBalance TextView \"10\"", s);
+            Assert.Matches("\"Earned Leave\"\\s+LeaveCredit TextView \"15\"\\s+LeaveTaken TextView \"0\"\\s+LeaveBalance TextView \"15\"", s);
+        }
+
+        [Fact]
+        public void E6_StaffAppliesForLeave()
+        {
+            LogInEmployee("EMP003", "pass123");
+            Assert.Contains("Please Select Leave Type", Run("tap lin_leaveapply", "tap btnApplyLeave", "tap btnApplyFeed"));
+            var s = Run("button OK", "pick spnLeave Casual Leave", "tap txtFromDate", "date " + Day(3), "tap txtToDate", "date " + Day(4),
+                "tap IsAdjustment", "type txtPurpose Family wedding", "tap btnApplyFeed");
+            Assert.Contains("Leave Applied Successfully", s);
+            var l = Api.Data.Leaves.Last();
+            Assert.Equal((3, 1, 2m, "Pending", "Family wedding", true, 2), (l.EmployeeId, l.LeaveTypeId, l.NoOfDays, Api.Data.StatusName(l.StatusId), l.Purpose, l.IsAdjustment, l.ManagerId));
+            Assert.Matches("\"Casual Leave\"\\s+.*\\s+LeaveStatus TextView \"Pending\"", Run("button OK", "back", "tap btnHistory"));
+            Run("back", "menu nav_LogOut");
             LogInEmployee("EMP002", "pass123");
-            R("tap lin_leaveapply", "tap btnLeaveRequest", "tap listviewLeaveHistory[0]", "pick spinnerStatus Approved", "type txtComment Enjoy", "tap btnApplyFeed");
-            foreach (var l in Api.Data.Leaves) o.WriteLine($"LEAVE {l.LeaveId} emp {l.EmployeeId} type {l.LeaveTypeId} {l.From:d}-{l.To:d} days {l.NoOfDays} status {l.StatusId} comment {l.Comment} by {l.ApprovedBy}");
-            R("back", "tap txtFromDate", "date " + d1, "tap txtToDate", "date " + d2, "tap btnGetLeaveHistory", "back", "back", "menu nav_LogOut");
+            s = Run("tap lin_leaveapply", "tap btnLeaveRequest", "tap txtFromDate", "date " + Day(3), "tap txtToDate", "date " + Day(4), "tap btnGetLeaveHistory");
+            Assert.Contains("listviewLeaveHistory ListView (1 rows)", s);
+            Assert.Matches("\"Arup Kumar Mondal\"\\s+.*\"Casual Leave\"\\s+.*\\s+LeaveStatus TextView \"Pending\"", s);
+        }
+
+        [Fact]
+        public void E7_StaffSeesLeaveHistoryAndDetail()
+        {
             LogInEmployee("EMP003", "pass123");
-            R("tap lin_leaveapply", "tap btnHistory", "tap myLeavehistory[0]");
+            Assert.Contains("myLeavehistory ListView (2 rows)", Run("tap lin_leaveapply", "tap btnHistory"));
+            Assert.Contains("Please Enter From Date", Run("tap btnSearch"));
+            var s = Run("button OK", "tap txtFromDate", "date " + Day(7), "tap txtToDate", "date " + Day(8), "tap btnSearch");
+            Assert.Contains("myLeavehistory ListView (1 rows)", s);
+            s = Run("tap myLeavehistory[0]");
+            Assert.Contains(Row("tv_LeaveTypeName", "Medical Leave"), s);
+            Assert.Contains(Row("tv_FromDate", Dmy(7)), s);
+            Assert.Contains(Row("tv_NoOfDays", "2"), s);
+            Assert.Contains(Row("tv_LeaveManager", "Mitali Banerjee"), s);
+            Assert.Contains(Row("tv_LeaveStatus", "Pending"), s);
+        }
+
+        [Fact]
+        public void E8_ManagerApprovesLeaveRequest()
+        {
+            LogInEmployee("EMP002", "pass123");
+            Assert.Contains("Please Enter From Date", Run("tap lin_leaveapply", "tap btnLeaveRequest", "tap btnGetLeaveHistory"));
+            var s = Run("button OK", "tap txtFromDate", "date " + Day(7), "tap txtToDate", "date " + Day(8), "tap btnGetLeaveHistory");
+            Assert.Contains("listviewLeaveHistory ListView (1 rows)", s);
+            s = Run("tap listviewLeaveHistory[0]", "pick spinnerStatus Approved", "type txtComment Get well soon", "tap btnApplyFeed");
+            Assert.Contains(Row("FullName", "Arup Kumar Mondal"), s);
+            var l = Api.Data.Leaves.Single(x => x.LeaveId == 2);
+            Assert.Equal(("Approved", "Get well soon", 2, 2m), (Api.Data.StatusName(l.StatusId), l.Comment, l.ApprovedBy, l.NoOfDays));
+            Run("back", "back", "menu nav_LogOut");
+            LogInEmployee("EMP003", "pass123");
+            Assert.Matches("\"Medical Leave\"\\s+LeaveCredit TextView \"10\"\\s+LeaveTaken TextView \"2\"\\s+LeaveBalance TextView \"8\"", Run("tap lin_leaveapply"));
+            s = Run("tap btnHistory", "tap myLeavehistory[0]");
+            Assert.Contains(Row("tv_LeaveStatus", "Approved"), s);
+            Assert.Contains(Row("tv_Comment", "Get well soon"), s);
         }
     }
 }

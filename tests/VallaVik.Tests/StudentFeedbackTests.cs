@@ -20,7 +20,7 @@ namespace VallaVik.Tests
             Run("button OK", "tap Feedbacklist_Header[3]/myRadioButton4");
             Assert.Contains("This Teacher's Feedback submitted successfully", Run("tap btnSubmit"));
             var list = Run("button OK");
-            Assert.Contains("tvteacherName TextView \"MITALI BANERJEE\"\n        tvfeedbackstatus TextView \"DONE\"", list);
+            Assert.Matches("MITALI BANERJEE\"\\s+tvfeedbackstatus TextView \"DONE\"", list);
             Assert.Contains("tvfeedbackstatus TextView \"PENDING\"", list);
             Assert.Equal(new[] { 3, 2, 1, 0 }, Api.Data.TeacherAnswers.Where(a => a.TeacherId == 2).OrderBy(a => a.QuestionId).Select(a => a.AnswerId));
 

@@ -28,7 +28,7 @@ namespace VallaVik.Tests
         {
             LogInStudent("UG2401", "pass123");
             Run("tap linFees", "tap listviewnotice[1]/MainLayout");
-            Assert.Contains("browser: http://portal.example/erp/AxisPaymentThroughApp.aspx?FeeBillId=102&PayableAmount=13500.00&StudentId=1", Run("tap btnPayment"));
+            Assert.Contains("http://portal.example/erp/AxisPaymentThroughApp.aspx?FeeBillId=102&PayableAmount=13500.00&StudentId=1", Run("tap btnPayment"));
             Assert.DoesNotContain(Api.Data.Payments, p => p.FeeBillId == 102);
             Run("back", "tap listviewnotice[0]/MainLayout");
             Assert.DoesNotContain("btnPayment", Run("screen"));
@@ -38,7 +38,7 @@ namespace VallaVik.Tests
             LogInStudent("UG2402", "pass123");
             var refused = Run("tap linFees", "tap listviewnotice[0]/MainLayout", "tap btnPayment");
             Assert.Contains("Your Profile is not Eligible For Payment!", refused);
-            Assert.DoesNotContain("browser:", refused);
+            Assert.DoesNotContain("AxisPaymentThroughApp", refused);
         }
 
         [Fact]

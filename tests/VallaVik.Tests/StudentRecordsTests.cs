@@ -6,9 +6,11 @@ namespace VallaVik.Tests
     /// <summary>S2–S5, S15, S16: a student's profile, attendance, marks and results, on the seeded records.</summary>
     public class StudentRecordsTests : AppTest
     {
-        static void Shows(string screen, params string[] lines)
+        // The screen's lines without labels and indentation, joined by "; ", so that a list row reads on one line.
+        static void Shows(string screen, params string[] texts)
         {
-            foreach (var line in lines) Assert.Contains(line, screen);
+            var flat = string.Join("; ", Array.FindAll(Array.ConvertAll(screen.Split('\n'), l => l.Trim()), l => !l.StartsWith("- ")));
+            foreach (var text in texts) Assert.Contains(text, flat);
         }
 
         [Fact]
@@ -26,8 +28,8 @@ namespace VallaVik.Tests
             // No date picked: today, when no class was held.
             Shows(Run("tap lin_Attendance", "tap search"), "No Data Found");
             var screen = Run("button OK", "tap layoutDatePickerAttendance", "date " + DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd"), "tap search");
-            Shows(screen, "ListView (2 rows)", "txtStudent_dailyattid TextView \"Physics\"\n               txtAttendance_Status TextView \"No\"",
-                "txtStudent_dailyattid TextView \"English Communication\"\n               txtAttendance_Status TextView \"Yes\"");
+            Shows(screen, "ListView (2 rows)", "txtStudent_dailyattid TextView \"Physics\"; txtAttendance_Status TextView \"No\"",
+                "txtStudent_dailyattid TextView \"English Communication\"; txtAttendance_Status TextView \"Yes\"");
             Shows(Run("tap listViewTarget[0]"), "SingleAttendanceActivity", "textViewPaper TextView \"PHY-H1 Mechanics\"",
                 "textViewTeacherName TextView \"Mitali Banerjee\"", "textViewStatus TextView \"No\"");
         }
@@ -37,8 +39,8 @@ namespace VallaVik.Tests
         {
             LogInStudent("UG2401", "pass123");
             Shows(Run("tap linAttendanceReport"), "txtTotalclass TextView \"7\"", "txtTotalPresent TextView \"6\"",
-                "txtTotalPercentage TextView \"85.71\"", "ListView (4 rows)", "\"PHYSICS - PHY-H1 MECHANICS\"\n               totalclassvalue TextView \"3\"\n"
-                + "               totalpresentvalue TextView \"2\"\n               totalpercentagesvalue TextView \"66.67\"");
+                "txtTotalPercentage TextView \"85.71\"", "ListView (4 rows)",
+                "\"PHYSICS - PHY-H1 MECHANICS\"; totalclassvalue TextView \"3\"; totalpresentvalue TextView \"2\"; totalpercentagesvalue TextView \"66.67\"");
         }
 
         [Fact]
@@ -48,7 +50,7 @@ namespace VallaVik.Tests
             Shows(Run("tap lin_attendancereportsemwise"), "items Semester 1 | Semester 2 | Semester 3", "No Attendance Record Found!");
             Shows(Run("button OK", "pick AttendaceReportCR_Semester Semester 3"), "AttendanceReport_TotalClass TextView \"2\"",
                 "AttendanceReport_TotalPresent TextView \"1\"", "AttendanceReport_Type TextView \"50.00\"",
-                "\"DATABASE SYSTEMS - BCA-302 DATABASE SYSTEMS\"\n               totalclassvalue TextView \"1\"\n               totalpresentvalue TextView \"0\"");
+                "\"DATABASE SYSTEMS - BCA-302 DATABASE SYSTEMS\"; totalclassvalue TextView \"1\"; totalpresentvalue TextView \"0\"");
         }
 
         [Fact]
@@ -56,9 +58,9 @@ namespace VallaVik.Tests
         {
             LogInStudent("BCA2301", "pass123");
             Shows(Run("tap lin_viewallmarks"), "listView_marksStudent ListView (2 rows)",
-                "\"BCA Semester 1 Examination 2023\"\n             marksObtain TextView \"371\"\n             ExamPassingStatusName TextView \"PASS\"\n"
-                + "             MarksheetHandoverOn TextView \"Handed over on 10/03/2024\"",
-                "\"BCA Semester 2 Examination 2024\"\n             marksObtain TextView \"162\"\n             ExamPassingStatusName TextView \"FAILED\"");
+                "\"BCA Semester 1 Examination 2023\"; marksObtain TextView \"371\"; ExamPassingStatusName TextView \"PASS\";"
+                + " MarksheetHandoverOn TextView \"Handed over on 10/03/2024\"",
+                "\"BCA Semester 2 Examination 2024\"; marksObtain TextView \"162\"; ExamPassingStatusName TextView \"FAILED\"");
         }
 
         [Fact]
