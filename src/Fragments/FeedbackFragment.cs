@@ -113,7 +113,7 @@ namespace VallaVik.Fragments
 					// successful send.
 					var manageProfileFragment = new FeedbackFragment();
 					var fragmenttransaction = FragmentManager.BeginTransaction();
-					fragmenttransaction.Replace(Resource.Id.content_frame, manageProfileFragment);
+					fragmenttransaction.Replace(Id, manageProfileFragment);
 					fragmenttransaction.Commit();
 					((Activity)ContainerActivity).Title = " Instant Feedback";
 				}

@@ -197,6 +197,7 @@ namespace Android.App
     public class Fragment : Java.Lang.Object
     {
         internal int containerId;
+        public int Id => containerId;
         public Activity Activity { get; internal set; }
         public Context Context => Activity;
         public FragmentManager FragmentManager => Activity?.FragmentManager;

@@ -57,7 +57,7 @@ namespace AndroidStub
         {
             if (IsMainThread || stopped) return func();
             Task<T> task;
-            // The driver's context is not the app's: without it the callback keeps the main thread's culture (en-IN).
+            // Runs in the main thread's own execution context: under the driver's, the app would lose the phone's culture (en-IN).
             using (ExecutionContext.SuppressFlow()) task = Task.Factory.StartNew(func, CancellationToken.None, TaskCreationOptions.None, scheduler);
             try { if (!task.Wait(TimeSpan.FromSeconds(30))) throw new TimeoutException("the phone's main thread has been blocked for 30 s (" + State + ")"); }
             catch (AggregateException) { return default; }

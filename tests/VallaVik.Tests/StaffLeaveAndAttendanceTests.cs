@@ -11,6 +11,16 @@ namespace VallaVik.Tests
         static string Day(int days) => DateTime.Today.AddDays(days).ToString("yyyy-MM-dd");
         static string Dmy(int days) => DateTime.Today.AddDays(days).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
         static string Row(string id, string text) => $"{id} TextView \"{text}\"";
+        /// <summary>Row n of the (only) list on the screen.</summary>
+        static string Item(string screen, int n)
+        {
+            int a = screen.IndexOf($"[{n}]"), b = screen.IndexOf($"[{n + 1}]", a);
+            return screen[a..(b < 0 ? screen.Length : b)];
+        }
+        static void AssertRow(string row, params string[] idsAndTexts)
+        {
+            for (int i = 0; i < idsAndTexts.Length; i += 2) Assert.Contains(Row(idsAndTexts[i], idsAndTexts[i + 1]), row);
+        }
 
         string CheckInAndOut() => Run("location 22.57 88.36", "tap lin_myattendance", "tap btnSubmit", "button OK", "tap btnSubmit");
 
@@ -61,8 +71,8 @@ namespace VallaVik.Tests
             LogInEmployee("EMP003", "pass123");
             var s = Run("tap lin_leaveapply");
             // Casual Leave: 12 credited, one approved 2-day leave taken.
-            Assert.Matches("\"Casual Leave\"\\s+LeaveCredit TextView \"12\"\\s+LeaveTaken TextView \"2\"\\s+LeaveBalance TextView \"10\"", s);
-            Assert.Matches("\"Earned Leave\"\\s+LeaveCredit TextView \"15\"\\s+LeaveTaken TextView \"0\"\\s+LeaveBalance TextView \"15\"", s);
+            AssertRow(Item(s, 0), "LeaveTypeName", "Casual Leave", "LeaveCredit", "12", "LeaveTaken", "2", "LeaveBalance", "10");
+            AssertRow(Item(s, 2), "LeaveTypeName", "Earned Leave", "LeaveCredit", "15", "LeaveTaken", "0", "LeaveBalance", "15");
         }
 
         [Fact]
@@ -75,12 +85,12 @@ namespace VallaVik.Tests
             Assert.Contains("Leave Applied Successfully", s);
             var l = Api.Data.Leaves.Last();
             Assert.Equal((3, 1, 2m, "Pending", "Family wedding", true, 2), (l.EmployeeId, l.LeaveTypeId, l.NoOfDays, Api.Data.StatusName(l.StatusId), l.Purpose, l.IsAdjustment, l.ManagerId));
-            Assert.Matches("\"Casual Leave\"\\s+.*\\s+LeaveStatus TextView \"Pending\"", Run("button OK", "back", "tap btnHistory"));
+            AssertRow(Item(Run("button OK", "back", "tap btnHistory"), 0), "LeaveTypeName", "Casual Leave", "LeaveStatus", "Pending");
             Run("back", "menu nav_LogOut");
             LogInEmployee("EMP002", "pass123");
             s = Run("tap lin_leaveapply", "tap btnLeaveRequest", "tap txtFromDate", "date " + Day(3), "tap txtToDate", "date " + Day(4), "tap btnGetLeaveHistory");
             Assert.Contains("listviewLeaveHistory ListView (1 rows)", s);
-            Assert.Matches("\"Arup Kumar Mondal\"\\s+.*\"Casual Leave\"\\s+.*\\s+LeaveStatus TextView \"Pending\"", s);
+            AssertRow(Item(s, 0), "empName", "Arup Kumar Mondal", "LeaveTypeName", "Casual Leave", "LeaveStatus", "Pending");
         }
 
         [Fact]
@@ -112,7 +122,7 @@ namespace VallaVik.Tests
             Assert.Equal(("Approved", "Get well soon", 2, 2m), (Api.Data.StatusName(l.StatusId), l.Comment, l.ApprovedBy, l.NoOfDays));
             Run("back", "back", "menu nav_LogOut");
             LogInEmployee("EMP003", "pass123");
-            Assert.Matches("\"Medical Leave\"\\s+LeaveCredit TextView \"10\"\\s+LeaveTaken TextView \"2\"\\s+LeaveBalance TextView \"8\"", Run("tap lin_leaveapply"));
+            AssertRow(Item(Run("tap lin_leaveapply"), 1), "LeaveTypeName", "Medical Leave", "LeaveCredit", "10", "LeaveTaken", "2", "LeaveBalance", "8");
             s = Run("tap btnHistory", "tap myLeavehistory[0]");
             Assert.Contains(Row("tv_LeaveStatus", "Approved"), s);
             Assert.Contains(Row("tv_Comment", "Get well soon"), s);

@@ -63,7 +63,7 @@ namespace VallaVik.Tests
         public void S13_StudentSendsInstantFeedbackOrGrievance()
         {
             LogInStudent("UG2401", "pass123");
-            Assert.Contains("Please Enter  Description", Run("tap linInstantFeedback", "tap btndofeedback"));
+            Assert.Contains("Please Enter  Description", Run("menu nav_InstantFeedback", "tap btndofeedback"));
             Assert.Contains("Please Select a Feedback Type!", Run("button OK", "type txtFeedback The canteen closes too early", "tap btndofeedback"));
             Assert.Empty(Api.Data.InstantFeedbacks);
             var sent = Run("button OK", "tap radio_Grievance", "tap btndofeedback");
@@ -71,6 +71,7 @@ namespace VallaVik.Tests
             Assert.Contains("txtFeedback EditText \"\"", sent);
             var saved = Api.Data.InstantFeedbacks.Single();
             Assert.Equal((1, "Grievance", "The canteen closes too early"), (saved.StudentId, saved.FeedbackType, saved.Description));
+            Assert.Empty(Phone.Crashes);
         }
     }
 }
