@@ -18,6 +18,7 @@ namespace VallaVik.Tests
 
         protected AppTest()
         {
+            ApiServer.LogRequests = false;
             Api = ApiServer.Start();
             Environment.SetEnvironmentVariable("COLLEGE_API", Api.Url);
             Phone = new Phone(typeof(MainActivity).Assembly);
