@@ -70,7 +70,7 @@ public static class StudentApi
             {
                 a.ApplicationId, a.ApplicationCode, a.CourseName, a.AdmissionDate, PaidAdmissionAmount = a.PaidAmount,
                 BillDate2 = a.AdmissionDate, BillDueDate2 = a.AdmissionDate, PaymentDate = a.AdmissionDate
-            }).ToList());
+            }).ToList().OrNull());
 
         // ---------- notices, documents, results, about ----------
         app.Get(s, "Student/GetBillNoticeForStudent", c =>
