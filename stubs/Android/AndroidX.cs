@@ -15,7 +15,6 @@ namespace AndroidX.AppCompat.App
     public class ActionBar : Java.Lang.Object
     {
         public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) { }
-        public void SetHomeButtonEnabled(bool enabled) { }
     }
 
     public class AppCompatActivity : Activity
@@ -48,11 +47,8 @@ namespace AndroidX.DrawerLayout.Widget
         public interface IDrawerListener { }
         public bool Open { get; private set; }
         public void SetDrawerListener(IDrawerListener listener) { }
-        public void AddDrawerListener(IDrawerListener listener) { }
         public void OpenDrawer(int gravity) => Open = true;
-        public void CloseDrawer(int gravity) => Open = false;
         public void CloseDrawers() => Open = false;
-        public bool IsDrawerOpen(int gravity) => Open;
     }
 }
 
@@ -70,9 +66,6 @@ namespace AndroidX.RecyclerView.Widget
             public View ItemView { get; }
             internal int position = -1;
             public int Position => position;
-            public int AdapterPosition => position;
-            public int LayoutPosition => position;
-            public int BindingAdapterPosition => position;
         }
 
         public abstract class Adapter : Java.Lang.Object
@@ -85,9 +78,6 @@ namespace AndroidX.RecyclerView.Widget
             public abstract ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType);
             public abstract void OnBindViewHolder(ViewHolder holder, int position);
             public void NotifyDataSetChanged() => Changed?.Invoke();
-            public void NotifyItemChanged(int position) => Changed?.Invoke();
-            public void NotifyItemInserted(int position) => Changed?.Invoke();
-            public void NotifyItemRemoved(int position) => Changed?.Invoke();
         }
 
         Adapter adapter;
@@ -102,11 +92,8 @@ namespace AndroidX.RecyclerView.Widget
             if (adapter != null) adapter.Changed += RequestLayout;
             RequestLayout();
         }
-        public LayoutManager GetLayoutManager() => layout;
         LayoutManager layout;
         public void SetLayoutManager(LayoutManager layoutManager) { layout = layoutManager; RequestLayout(); }
-        public bool HasFixedSize { get; set; }
-        public void SetHasFixedSize(bool hasFixedSize) => HasFixedSize = hasFixedSize;
 
         // Rows are laid out on the next pass of the main loop, once there is an adapter and a layout manager.
         void RequestLayout()
@@ -138,7 +125,7 @@ namespace AndroidX.RecyclerView.Widget
 
     public class LinearLayoutManager : RecyclerView.LayoutManager
     {
-        public const int Horizontal = 0, Vertical = 1;
+        public const int Vertical = 1;
         public LinearLayoutManager(Context context) { }
         public LinearLayoutManager(Context context, int orientation, bool reverseLayout) { }
     }
@@ -159,8 +146,7 @@ namespace Google.Android.Material.Navigation
 
         public class NavigationItemSelectedEventArgs : EventArgs
         {
-            public NavigationItemSelectedEventArgs(bool handled, IMenuItem menuItem) { Handled = handled; MenuItem = menuItem; }
-            public bool Handled { get; set; }
+            public NavigationItemSelectedEventArgs(IMenuItem menuItem) { MenuItem = menuItem; }
             public IMenuItem MenuItem { get; }
         }
 
@@ -169,7 +155,7 @@ namespace Google.Android.Material.Navigation
         // The `menu` command: the user taps a drawer item.
         internal bool Select(IMenuItem item)
         {
-            NavigationItemSelected?.Invoke(this, new NavigationItemSelectedEventArgs(true, item));
+            NavigationItemSelected?.Invoke(this, new NavigationItemSelectedEventArgs(item));
             return NavigationItemSelected != null;
         }
     }

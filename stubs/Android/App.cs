@@ -21,7 +21,6 @@ namespace AndroidStub
         internal static Dictionary<string, Dictionary<string, object>> Preferences = new Dictionary<string, Dictionary<string, object>>();
 
         public static Android.App.Activity Top => Stack.LastOrDefault(a => !a.IsFinishing);
-        public static IReadOnlyList<Android.App.Activity> Activities => Stack.Where(a => !a.IsFinishing).ToList();
 
         // The dialogs on screen, topmost last: those of the top activity.
         public static IReadOnlyList<Android.App.Dialog> OpenDialogs => Dialogs.Where(d => d.Owner == Top && !d.hidden).ToList();
@@ -32,13 +31,11 @@ namespace AndroidStub
                 return Preferences.TryGetValue(name, out var file) ? file : Preferences[name] = new Dictionary<string, object>();
         }
 
-        internal static void Start(Intent intent, Android.App.Activity from)
+        internal static void Start(Intent intent)
         {
             if (intent.Component != null) { Looper.Main.Post(() => Launch(intent)); return; }
-            var target = intent.Action == Intent.ActionChooser ? intent.extras.Values.GetValueOrDefault(Intent.ExtraIntent) as Intent ?? intent : intent;
-            if (target.Action == Intent.ActionView) Device.Record("browser: " + target.Data);
-            else if (target.Action == Intent.ActionSend) Device.Record("share: " + target.Type + " " + (target.GetStringExtra(Intent.ExtraText) ?? target.extras.Values.GetValueOrDefault(Intent.ExtraText)));
-            else Device.Record("intent: " + target.Action + " " + target.Data);
+            if (intent.Action == Intent.ActionView) Device.Record("browser: " + intent.Data);
+            else if (intent.Action == Intent.ActionSend) Device.Record("share: " + intent.Type + " " + intent.GetStringExtra(Intent.ExtraText));
         }
 
         public static void Launch(Intent intent)
@@ -52,7 +49,6 @@ namespace AndroidStub
                 if (existing != null)
                 {
                     foreach (var above in Stack.Skip(Stack.IndexOf(existing) + 1).ToList()) Destroy(above);
-                    existing.PerformNewIntent(intent);
                     Resume(existing);
                     return;
                 }
@@ -77,7 +73,7 @@ namespace AndroidStub
 
         static void Resume(Android.App.Activity activity)
         {
-            if (activity.state == Android.App.Activity.State.Stopped) { activity.PerformRestart(); activity.Start(); }
+            if (activity.state == Android.App.Activity.State.Stopped) activity.Start();
             if (activity.state != Android.App.Activity.State.Resumed) activity.Resume();
         }
 
@@ -114,7 +110,6 @@ namespace Android.App
     {
         static readonly Application instance = new Application();
         public static Context Context => instance;
-        public override Context ApplicationContext => instance;
     }
 
     public class Activity : Context
@@ -130,37 +125,24 @@ namespace Android.App
         public Intent Intent { get; set; }
         public bool IsFinishing { get; internal set; }
         public string Title { get => title; set => title = value; }
-        public Java.Lang.ICharSequence TitleFormatted { set => title = value?.ToString(); }
-        public void SetTitle(int resId) => title = GetString(resId);
         public FragmentManager FragmentManager => fragments ??= new FragmentManager(this);
         public LayoutInflater LayoutInflater => new LayoutInflater(this);
-        public MenuInflater MenuInflater => new MenuInflater();
-        public Activity Parent => null;
         public Application Application => (Application)Application.Context;
         public View ContentView => content;
         public Android.Content.Res.AssetManager Assets => new Android.Content.Res.AssetManager();
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
-        protected virtual void OnStart() { }
-        protected virtual void OnRestart() { }
         protected virtual void OnResume() { }
-        protected virtual void OnPause() { }
-        protected virtual void OnStop() { }
-        protected virtual void OnDestroy() { }
-        protected virtual void OnNewIntent(Intent intent) { }
         public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
-        public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
         public virtual bool OnTouchEvent(MotionEvent e) => false;
         public virtual void OnBackPressed() => Finish();
 
-        internal void Start() { OnStart(); state = State.Started; FragmentManager.Each(f => f.OnStart()); }
-        internal void Resume() { OnResume(); state = State.Resumed; FragmentManager.Each(f => f.OnResume()); }
-        internal void Pause() { if (state != State.Resumed) return; FragmentManager.Each(f => f.OnPause()); OnPause(); state = State.Paused; }
-        internal void Stop() { if (state != State.Paused && state != State.Started) return; FragmentManager.Each(f => f.OnStop()); OnStop(); state = State.Stopped; }
-        internal void Destroy() { FragmentManager.Each(f => { f.OnDestroyView(); f.OnDestroy(); f.OnDetach(); }); OnDestroy(); state = State.Destroyed; }
+        internal void Start() { state = State.Started; }
+        internal void Resume() { OnResume(); state = State.Resumed; }
+        internal void Pause() { if (state != State.Resumed) return; state = State.Paused; }
+        internal void Stop() { if (state != State.Paused && state != State.Started) return; state = State.Stopped; }
+        internal void Destroy() { state = State.Destroyed; }
         internal void PerformCreate() => OnCreate(null);
-        internal void PerformRestart() => OnRestart();
-        internal void PerformNewIntent(Intent i) => OnNewIntent(i);
         internal void CreateOptionsMenu()
         {
             if (menuCreated || IsFinishing) return;
@@ -169,7 +151,6 @@ namespace Android.App
         }
 
         public void SetContentView(int layoutResID) => content = LayoutInflater.Inflate(layoutResID, null);
-        public void SetContentView(View view) => content = view;
         public View FindViewById(int id) => content?.FindViewById(id);
         public T FindViewById<T>(int id) where T : View => content?.FindViewById<T>(id);
 
@@ -186,11 +167,6 @@ namespace Android.App
             foreach (var a in Platform.Stack.Take(Platform.Stack.IndexOf(this) + 1).ToList()) a.Finish();
         }
 
-        public void RunOnUiThread(Action action)
-        {
-            if (Looper.Main.IsMainThread) action(); else Looper.Main.Post(action);
-        }
-
         public override string ToString() => GetType().Name;
     }
 
@@ -203,25 +179,11 @@ namespace Android.App
         public FragmentManager FragmentManager => Activity?.FragmentManager;
         public View View { get; internal set; }
         public Bundle Arguments { get; set; }
-        public bool IsAdded => Activity != null;
-        public string Tag { get; internal set; }
-        public LayoutInflater LayoutInflater => new LayoutInflater(Activity);
 
-        public virtual void OnAttach(Context context) { }
         public virtual void OnCreate(Bundle savedInstanceState) { }
         public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
-        public virtual void OnViewCreated(View view, Bundle savedInstanceState) { }
-        public virtual void OnActivityCreated(Bundle savedInstanceState) { }
-        public virtual void OnStart() { }
-        public virtual void OnResume() { }
-        public virtual void OnPause() { }
-        public virtual void OnStop() { }
-        public virtual void OnDestroyView() { }
-        public virtual void OnDestroy() { }
-        public virtual void OnDetach() { }
 
         public void StartActivity(Intent intent) => Activity.StartActivity(intent);
-        public string GetString(int resId) => Activity.GetString(resId);
     }
 
     public class FragmentManager : Java.Lang.Object
@@ -230,18 +192,13 @@ namespace Android.App
         internal readonly List<Fragment> added = new List<Fragment>();
         internal FragmentManager(Activity activity) { this.activity = activity; }
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
-        public Fragment FindFragmentByTag(string tag) => added.LastOrDefault(f => f.Tag == tag);
-        public Fragment FindFragmentById(int id) => added.LastOrDefault(f => f.containerId == id);
-        public bool ExecutePendingTransactions() => false;
-        internal void Each(Action<Fragment> action) { foreach (var f in added.ToList()) action(f); }
 
-        internal void Add(int containerId, Fragment f, string tag)
+        internal void Add(int containerId, Fragment f)
         {
             var container = containerId == 0 ? null : activity.FindViewById(containerId) as ViewGroup
                 ?? throw new ArgumentException($"java.lang.IllegalArgumentException: No view found for id 0x{containerId:x} ({Res.Name(containerId)}) for fragment {f.GetType().Name}");
-            f.Activity = activity; f.containerId = containerId; f.Tag = tag;
+            f.Activity = activity; f.containerId = containerId;
             added.Add(f);
-            f.OnAttach(activity);
             f.OnCreate(null);
             if (f is DialogFragment d) d.CreateDialog();
             var view = f.OnCreateView(new LayoutInflater(activity), container, null);
@@ -250,20 +207,14 @@ namespace Android.App
             {
                 if (f is DialogFragment df) df.dialog?.SetContentView(view);
                 else if (container != null) { view.fragmentRoot = true; container.AddView(view); }
-                f.OnViewCreated(view, null);
             }
-            f.OnActivityCreated(null);
-            if (activity.state >= Activity.State.Started && activity.state != Activity.State.Destroyed) f.OnStart();
             if (f is DialogFragment shown) shown.dialog?.Show();
-            if (activity.state == Activity.State.Resumed) f.OnResume();
         }
 
         internal void Remove(Fragment f)
         {
             if (!added.Remove(f)) return;
-            f.OnPause(); f.OnStop();
             f.View?.RemoveFromParent();
-            f.OnDestroyView(); f.OnDestroy(); f.OnDetach();
             f.View = null;
         }
     }
@@ -274,20 +225,16 @@ namespace Android.App
         readonly List<Action> steps = new List<Action>();
         internal FragmentTransaction(FragmentManager manager) { this.manager = manager; }
 
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment) => Replace(containerViewId, fragment, null);
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag)
+        public FragmentTransaction Replace(int containerViewId, Fragment fragment)
         {
             steps.Add(() =>
             {
                 foreach (var old in manager.added.Where(f => f.containerId == containerViewId && !(f is DialogFragment)).ToList()) manager.Remove(old);
-                manager.Add(containerViewId, fragment, tag);
+                manager.Add(containerViewId, fragment);
             });
             return this;
         }
-        public FragmentTransaction Add(int containerViewId, Fragment fragment) { steps.Add(() => manager.Add(containerViewId, fragment, null)); return this; }
-        public FragmentTransaction Add(Fragment fragment, string tag) { steps.Add(() => manager.Add(0, fragment, tag)); return this; }
-        public FragmentTransaction Remove(Fragment fragment) { steps.Add(() => manager.Remove(fragment)); return this; }
-        public FragmentTransaction AddToBackStack(string name) => this;
+        public FragmentTransaction Add(Fragment fragment, string tag) { steps.Add(() => manager.Add(0, fragment)); return this; }
 
         // Runs on the main thread after the current callback, as on Android.
         public int Commit()
@@ -295,7 +242,6 @@ namespace Android.App
             Looper.Main.Post(() => { if (manager.activity.state != Activity.State.Destroyed) foreach (var s in steps) s(); });
             return 0;
         }
-        public int CommitAllowingStateLoss() => Commit();
     }
 
     public class Dialog : Java.Lang.Object, IDialogInterface
@@ -309,29 +255,17 @@ namespace Android.App
         public Context Context { get; }
 
         public Dialog(Context context) { Context = context; }
-        public Dialog(Context context, int themeResId) : this(context) { }
 
         public event EventHandler DismissEvent;
         public event EventHandler CancelEvent;
-        public bool IsShowing => !hidden;
-        public string TitleText => title;
         public View ContentView => content;
 
         public virtual void SetTitle(string text) => title = text;
-        public void SetTitle(int resId) => title = Context.GetString(resId);
         public void SetContentView(View view) => content = view;
-        public void SetContentView(int layoutResID) => content = new LayoutInflater(Context).Inflate(layoutResID, null);
-        public View FindViewById(int id) => content?.FindViewById(id);
-        public T FindViewById<T>(int id) where T : View => content?.FindViewById<T>(id);
-        public void SetCancelable(bool flag) => cancelable = flag;
         public void SetCanceledOnTouchOutside(bool cancel) { }
-
-        protected virtual void OnCreate(Bundle savedInstanceState) { }
-        bool created;
 
         public virtual void Show()
         {
-            if (!created) { created = true; OnCreate(null); }
             Owner = Context as Activity ?? Platform.Top;
             hidden = false;
             Platform.Dialogs.Remove(this);
@@ -359,8 +293,6 @@ namespace Android.App
         internal virtual string Message => null;
     }
 
-    public enum DialogButtonType { Positive = -1, Negative = -2, Neutral = -3 }
-
     public class AlertDialog : Dialog
     {
         internal string message;
@@ -376,7 +308,7 @@ namespace Android.App
         internal override string Message => message;
         internal override IEnumerable<(string Text, Action Press)> Buttons =>
             buttons.OrderBy(b => b.Which == -1 ? 2 : b.Which == -2 ? 1 : 0)
-                   .Select(b => (b.Text, (Action)(() => { b.Handler?.Invoke(this, new DialogClickEventArgs(b.Which)); Dismiss(); })));
+                   .Select(b => (b.Text, (Action)(() => { b.Handler?.Invoke(this, new DialogClickEventArgs()); Dismiss(); })));
 
         public class Builder : Java.Lang.Object
         {
@@ -385,28 +317,15 @@ namespace Android.App
             public Builder(Context context, int themeResId) : this(context) { }
             public Builder SetTitle(string title) { dialog.title = title; return this; }
             public Builder SetMessage(string message) { dialog.message = message; return this; }
-            public Builder SetView(View view) { dialog.content = view; return this; }
-            public Builder SetView(int layoutResId) { dialog.SetContentView(layoutResId); return this; }
-            public Builder SetCancelable(bool cancelable) { dialog.cancelable = cancelable; return this; }
-            public Builder SetIcon(int iconId) => this;
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton(-1, text, handler); return this; }
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton(-2, text, handler); return this; }
-            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.SetButton(-3, text, handler); return this; }
             public AlertDialog Create() => dialog;
-            public AlertDialog Show() { dialog.Show(); return dialog; }
         }
     }
 
     public class ProgressDialog : AlertDialog
     {
         public ProgressDialog(Context context) : base(context) { }
-        public bool Indeterminate { get; set; }
-        public static ProgressDialog Show(Context context, string title, string message)
-        {
-            var d = new ProgressDialog(context) { title = title, message = message };
-            d.Show();
-            return d;
-        }
     }
 
     public class DatePickerDialog : AlertDialog
@@ -418,11 +337,10 @@ namespace Android.App
 
         public class DateSetEventArgs : EventArgs
         {
-            public DateSetEventArgs(DatePicker view, int year, int monthOfYear, int dayOfMonth)
+            public DateSetEventArgs(int year, int monthOfYear, int dayOfMonth)
             {
-                View = view; Year = year; MonthOfYear = monthOfYear; DayOfMonth = dayOfMonth;
+                Year = year; MonthOfYear = monthOfYear; DayOfMonth = dayOfMonth;
             }
-            public DatePicker View { get; }
             public int Year { get; }
             public int MonthOfYear { get; }
             public int DayOfMonth { get; }
@@ -448,12 +366,10 @@ namespace Android.App
             DateSet += callBack;
         }
 
-        public void UpdateDate(int year, int month, int dayOfMonth) => DatePicker.UpdateDate(year, month, dayOfMonth);
-
         void Set(int year, int month, int day)
         {
             listener?.OnDateSet(DatePicker, year, month, day);
-            DateSet?.Invoke(this, new DateSetEventArgs(DatePicker, year, month, day));
+            DateSet?.Invoke(this, new DateSetEventArgs(year, month, day));
         }
 
         // The `date` command: the user picks a day and presses OK.
@@ -465,16 +381,14 @@ namespace Android.App
         }
     }
 
-    public class DialogFragment : Fragment, IDialogInterfaceOnDismissListener
+    public class DialogFragment : Fragment
     {
         internal Dialog dialog;
         public Dialog Dialog => dialog;
         public bool Cancelable { get; set; } = true;
-        public bool ShowsDialog { get; set; } = true;
 
         public virtual Dialog OnCreateDialog(Bundle savedInstanceState) => new Dialog(Activity);
         public virtual void OnDismiss(IDialogInterface dialog) { }
-        public virtual void OnCancel(IDialogInterface dialog) { }
 
         internal void CreateDialog()
         {
@@ -486,17 +400,11 @@ namespace Android.App
         public int Show(FragmentTransaction transaction, string tag) => transaction.Add(this, tag).Commit();
 
         public void Dismiss() => dialog?.Dismiss();
-        public void DismissAllowingStateLoss() => Dismiss();
 
         internal void Dismissed(Dialog d)
         {
             OnDismiss(d);
             FragmentManager?.Remove(this);
         }
-    }
-
-    public interface IDialogInterfaceOnDismissListener
-    {
-        void OnDismiss(IDialogInterface dialog);
     }
 }

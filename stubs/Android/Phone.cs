@@ -60,17 +60,12 @@ namespace AndroidStub
             Platform.Dialogs.Clear();
         }
 
-        // The activity on top, and every activity of the back stack (bottom first).
+        // The activity on top.
         public Activity Top => looper.Invoke(() => Platform.Top);
-        public IReadOnlyList<Activity> Activities => looper.Invoke(() => Platform.Activities);
-        public IReadOnlyList<Dialog> Dialogs => looper.Invoke(() => Platform.OpenDialogs);
         // Exceptions that escaped the app's callbacks (the phone shows each as a "crash:" line).
         public IReadOnlyList<Exception> Crashes { get { lock (crashes) return crashes.ToList(); } }
         // The stored preference files of the app (file name -> key -> value); kept across `restart`.
         public IReadOnlyDictionary<string, Dictionary<string, object>> Preferences => Platform.Preferences;
-
-        // Runs code on the phone's main thread (e.g. to look at a view), then waits until idle.
-        public T OnMainThread<T>(Func<T> func) { var r = looper.Invoke(func); WaitUntilIdle(); return r; }
 
         public void WaitUntilIdle()
         {
@@ -126,10 +121,7 @@ namespace AndroidStub
         }
 
         // The screen as text; the events shown are cleared.
-        public string Screen() => looper.Invoke(() => AndroidStub.Screen.Render(true));
-
-        // The screen without taking the events.
-        public string Peek() => looper.Invoke(() => AndroidStub.Screen.Render(false));
+        public string Screen() => looper.Invoke(() => AndroidStub.Screen.Render());
 
         public void Dispose() => Kill();
 
@@ -278,7 +270,7 @@ namespace AndroidStub
             _ => Enumerable.Empty<View>()
         };
 
-        public static string Render(bool takeEvents)
+        public static string Render()
         {
             var sb = new StringBuilder();
             var top = Platform.Top;
@@ -301,7 +293,7 @@ namespace AndroidStub
             lock (Device.Events)
             {
                 foreach (var e in Device.Events) sb.Append(e).Append('\n');
-                if (takeEvents) Device.Events.Clear();
+                Device.Events.Clear();
             }
             return sb.ToString();
         }
@@ -328,7 +320,7 @@ namespace AndroidStub
                 for (int i = 0; i < nav.Menu.Size(); i++)
                 {
                     var item = nav.Menu.GetItem(i);
-                    if (item.IsVisible) sb.Append(' ', inner * 2).Append(Res.Name(item.ItemId) ?? "-").Append(" item \"").Append(item.TitleText).Append('"').Append(item.IsChecked ? " checked" : "").Append('\n');
+                    sb.Append(' ', inner * 2).Append(Res.Name(item.ItemId) ?? "-").Append(" item \"").Append(item.TitleText).Append('"').Append(item.IsChecked ? " checked" : "").Append('\n');
                 }
             foreach (var child in Children(view)) Tree(sb, child, inner);
         }

@@ -39,8 +39,6 @@ namespace AndroidStub
         static Dictionary<string, string> strings;
         static Dictionary<string, Type> viewTypes;
 
-        public static Assembly App => app;
-
         public static void Load(Assembly assembly)
         {
             app = assembly;
@@ -158,7 +156,6 @@ namespace AndroidStub
             var type = ViewType(e.Name.LocalName) ?? (e.HasElements ? typeof(ViewGroup) : typeof(View));
             var view = (View)Activator.CreateInstance(type, context);
             view.Id = IdOf((string)e.Attribute(A + "id"));
-            view.XmlTag = e.Name.LocalName.Substring(e.Name.LocalName.LastIndexOf('.') + 1);
             string Attr(string name) => (string)e.Attribute(A + name);
             if (view is TextView text)
             {
@@ -168,7 +165,6 @@ namespace AndroidStub
                     text.InputType = Android.Text.InputTypes.ClassText | Android.Text.InputTypes.TextVariationPassword;
             }
             if (view is CompoundButton button && Attr("checked") == "true") button.Checked = true;
-            if (view is LinearLayout linear && Attr("orientation") == "vertical") linear.Orientation = Orientation.Vertical;
             if (Attr("enabled") == "false") view.Enabled = false;
             switch (Attr("visibility"))
             {

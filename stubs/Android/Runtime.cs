@@ -6,16 +6,12 @@ namespace Java.Lang
 {
     public interface ICharSequence { }
 
-    // Base of every platform object. The app returns ints and strings as Java objects.
+    // Base of every platform object. The app returns ints as Java objects.
     public class Object : Android.Runtime.IJavaObject, IDisposable
     {
         public virtual void Dispose() { }
         public T JavaCast<T>() where T : class, Android.Runtime.IJavaObject => (T)(object)this;
         public static implicit operator Object(int value) => new Boxed(value);
-        public static implicit operator Object(long value) => new Boxed(value);
-        public static implicit operator Object(string value) => value == null ? null : new Boxed(value);
-        public static implicit operator Object(bool value) => new Boxed(value);
-        public static implicit operator Object(double value) => new Boxed(value);
     }
 
     // A .NET value handed to Java (what Mono.Android wraps as java.lang.Integer, String...).
@@ -33,7 +29,6 @@ namespace Java.Interop
     [AttributeUsage(AttributeTargets.Method)]
     public sealed class ExportAttribute : Attribute
     {
-        public ExportAttribute() { }
         public ExportAttribute(string name) { Name = name; }
         public string Name { get; }
     }
@@ -44,11 +39,6 @@ namespace Java.Util { internal static class Placeholder { } }
 namespace Android.Runtime
 {
     public interface IJavaObject { }
-
-    public static class Extensions
-    {
-        public static T JavaCast<T>(this IJavaObject instance) where T : class, IJavaObject => (T)(object)instance;
-    }
 
     [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.ReturnValue | AttributeTargets.Property)]
     public sealed class GeneratedEnumAttribute : Attribute { }

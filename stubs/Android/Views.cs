@@ -15,7 +15,6 @@ namespace Android.Views
     public class View : Java.Lang.Object
     {
         public const int NoId = -1;
-        internal string XmlTag;
         internal bool fragmentRoot;
         bool enabled = true;
 
@@ -27,39 +26,22 @@ namespace Android.Views
         public ViewStates Visibility { get; set; }
         public virtual bool Enabled { get => enabled; set => enabled = value; }
         public bool Clickable { get; set; }
-        public bool LongClickable { get; set; }
         public bool Focusable { get; set; }
         public bool FocusableInTouchMode { get; set; }
         public bool Selected { get; set; }
         public Java.Lang.Object Tag { get; set; }
         public Android.OS.IBinder WindowToken => null;
         public Android.Graphics.Drawables.Drawable Background { get; set; }
-        public Android.Views.Animations.Animation Animation { get; private set; }
 
         public event EventHandler Click;
-        public event EventHandler<LongClickEventArgs> LongClick;
-
-        public class LongClickEventArgs : EventArgs
-        {
-            public LongClickEventArgs(bool handled) { Handled = handled; }
-            public bool Handled { get; set; }
-        }
 
         internal bool HasClick => Click != null;
-        internal bool HasLongClick => LongClick != null;
 
         // A tap: what Android does when the user touches the view.
         public virtual bool PerformClick()
         {
             if (Click == null) return false;
             Click(this, EventArgs.Empty);
-            return true;
-        }
-
-        public bool PerformLongClick()
-        {
-            if (LongClick == null) return false;
-            LongClick(this, new LongClickEventArgs(true));
             return true;
         }
 
@@ -73,16 +55,9 @@ namespace Android.Views
 
         public void SetBackgroundColor(Android.Graphics.Color color) { }
         public void SetBackgroundResource(int resid) { }
-        public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable d) => Background = d;
-        public void StartAnimation(Android.Views.Animations.Animation animation) => Animation = animation;
-        public void ClearAnimation() => Animation = null;
-        public bool RequestFocus() => true;
-        public void SetPadding(int left, int top, int right, int bottom) { }
+        public void StartAnimation(Android.Views.Animations.Animation animation) { }
 
         internal void RemoveFromParent() => (Parent as ViewGroup)?.RemoveView(this);
-
-        // Shown on the phone: not gone or invisible here or above.
-        internal bool Shown => Visibility == ViewStates.Visible && (Parent as View)?.Shown != false;
     }
 
     public class ViewGroup : View, IViewParent
@@ -90,8 +65,6 @@ namespace Android.Views
         internal readonly List<View> children = new List<View>();
         public ViewGroup(Context context) : base(context) { }
 
-        public int ChildCount => children.Count;
-        public View GetChildAt(int index) => index >= 0 && index < children.Count ? children[index] : null;
         public void AddView(View child) => AddView(child, -1);
         public void AddView(View child, int index)
         {
@@ -100,7 +73,6 @@ namespace Android.Views
             child.Parent = this;
         }
         public void RemoveView(View view) { if (children.Remove(view)) view.Parent = null; }
-        public void RemoveAllViews() { foreach (var c in children.ToList()) RemoveView(c); }
         public void ScheduleLayoutAnimation() { }
 
         public override View FindViewById(int id) => base.FindViewById(id) ?? children.Select(c => c.FindViewById(id)).FirstOrDefault(v => v != null);
@@ -114,48 +86,33 @@ namespace Android.Views
         readonly Context context;
         internal LayoutInflater(Context context) { this.context = context; }
         public static LayoutInflater From(Context context) => new LayoutInflater(context);
-        public Context Context => context;
         public View Inflate(int resource, ViewGroup root) => Res.Inflate(context, resource, root, root != null);
         public View Inflate(int resource, ViewGroup root, bool attachToRoot) => Res.Inflate(context, resource, root, attachToRoot);
     }
 
-    public class MotionEvent : Java.Lang.Object
-    {
-        public float GetX() => 0;
-        public float GetY() => 0;
-    }
+    public class MotionEvent : Java.Lang.Object { }
 
     public interface IMenuItem
     {
         int ItemId { get; }
-        int GroupId { get; }
         string TitleText { get; }
         bool IsChecked { get; }
-        bool IsVisible { get; }
         IMenuItem SetChecked(bool isChecked);
-        IMenuItem SetVisible(bool visible);
-        IMenuItem SetTitle(string title);
     }
 
     public interface IMenu
     {
         int Size();
         IMenuItem GetItem(int index);
-        IMenuItem FindItem(int id);
         IMenuItem Add(int groupId, int itemId, int order, string title);
-        void Clear();
     }
 
     sealed class MenuItem : Java.Lang.Object, IMenuItem
     {
         public int ItemId { get; set; }
-        public int GroupId { get; set; }
         public string TitleText { get; set; }
         public bool IsChecked { get; private set; }
-        public bool IsVisible { get; private set; } = true;
         public IMenuItem SetChecked(bool isChecked) { IsChecked = isChecked; return this; }
-        public IMenuItem SetVisible(bool visible) { IsVisible = visible; return this; }
-        public IMenuItem SetTitle(string title) { TitleText = title; return this; }
     }
 
     sealed class Menu : Java.Lang.Object, IMenu
@@ -163,18 +120,11 @@ namespace Android.Views
         internal readonly List<IMenuItem> items = new List<IMenuItem>();
         public int Size() => items.Count;
         public IMenuItem GetItem(int index) => items[index];
-        public IMenuItem FindItem(int id) => items.FirstOrDefault(i => i.ItemId == id);
         public IMenuItem Add(int groupId, int itemId, int order, string title)
         {
-            var item = new MenuItem { GroupId = groupId, ItemId = itemId, TitleText = title };
+            var item = new MenuItem { ItemId = itemId, TitleText = title };
             items.Add(item);
             return item;
         }
-        public void Clear() => items.Clear();
-    }
-
-    public class MenuInflater : Java.Lang.Object
-    {
-        public void Inflate(int menuRes, IMenu menu) => Res.InflateMenu(menuRes, menu);
     }
 }

@@ -7,7 +7,7 @@ using AndroidStub;
 
 namespace Android.Webkit
 {
-    public enum ClientError { Unknown = -1 }
+    public enum ClientError { }
 
     public class WebSettings : Java.Lang.Object
     {
@@ -16,7 +16,6 @@ namespace Android.Webkit
         public bool DisplayZoomControls { get; set; }
         public bool LoadWithOverviewMode { get; set; }
         public bool UseWideViewPort { get; set; }
-        public bool DomStorageEnabled { get; set; }
     }
 
     public class WebViewClient : Java.Lang.Object
@@ -52,7 +51,6 @@ namespace Android.Webkit
             Url = history[^1];
             history.RemoveAt(history.Count - 1);
         }
-        public void Reload() { if (Url != null) LoadUrl(Url); }
 
         public Android.Print.PrintDocumentAdapter CreatePrintDocumentAdapter(string documentName) => new Android.Print.PrintDocumentAdapter(documentName);
     }

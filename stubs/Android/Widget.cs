@@ -1,6 +1,6 @@
 // Stand-in for Android.Widget: text, buttons, check boxes, radio groups, images, layouts, lists and
 // spinners fed by the app's adapters, the date picker and toasts. Lists lay out every row (as if
-// scrolled through) on the main thread after their adapter is set or changed, as Android does.
+// scrolled through) on the main thread after their adapter is set, as Android does.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -11,15 +11,14 @@ using AndroidStub;
 
 namespace Android.Widget
 {
-    public enum Orientation { Horizontal = 0, Vertical = 1 }
-    public enum ToastLength { Short = 0, Long = 1 }
+    public enum ToastLength { Long = 1 }
 
     public class TextView : View
     {
         string text = "";
         public TextView(Context context) : base(context) { }
 
-        public enum BufferType { Normal, Spannable, Editable }
+        public enum BufferType { Spannable = 1 }
 
         public virtual string Text
         {
@@ -31,19 +30,14 @@ namespace Android.Widget
                 if (old != text) TextChanged?.Invoke(this, new Android.Text.TextChangedEventArgs());
             }
         }
-        public Java.Lang.ICharSequence TextFormatted { get => new Java.Lang.Boxed(text); set => Text = value?.ToString(); }
+        public Java.Lang.ICharSequence TextFormatted { set => Text = value?.ToString(); }
         public string Hint { get; set; }
         public Android.Text.InputTypes InputType { get; set; }
-        public float TextSize { get; set; }
         public Android.Graphics.Typeface Typeface { get; set; }
         public event EventHandler<Android.Text.TextChangedEventArgs> TextChanged;
 
-        public void SetText(string value, BufferType type) => Text = value;
         public void SetText(Java.Lang.ICharSequence value, BufferType type) => Text = value?.ToString();
-        public void SetText(int resId) => Text = Context.GetString(resId);
         public void SetTextColor(Android.Graphics.Color color) { }
-        public void SetTypeface(Android.Graphics.Typeface tf) { }
-        public void Append(string more) => Text += more;
 
         // A password field hides its text on screen.
         internal bool Masked => ((int)InputType & 0xff0) == 0x80 || ((int)InputType & 0xff0) == 0xe0;
@@ -53,7 +47,6 @@ namespace Android.Widget
     {
         public EditText(Context context) : base(context) { }
         public void SetSelection(int index) { }
-        public void SelectAll() { }
     }
 
     public class Button : TextView
@@ -67,11 +60,7 @@ namespace Android.Widget
         bool isChecked;
         public CompoundButton(Context context) : base(context) { }
 
-        public class CheckedChangeEventArgs : EventArgs
-        {
-            public CheckedChangeEventArgs(bool isChecked) { IsChecked = isChecked; }
-            public bool IsChecked { get; }
-        }
+        public class CheckedChangeEventArgs : EventArgs { }
 
         public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
@@ -83,7 +72,7 @@ namespace Android.Widget
                 if (isChecked == value) return;
                 isChecked = value;
                 if (value && Parent is RadioGroup group && this is RadioButton) group.Checked(this);
-                CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value));
+                CheckedChange?.Invoke(this, new CheckedChangeEventArgs());
             }
         }
 
@@ -112,7 +101,6 @@ namespace Android.Widget
     public class LinearLayout : ViewGroup
     {
         public LinearLayout(Context context) : base(context) { }
-        public Orientation Orientation { get; set; }
     }
 
     public class RelativeLayout : ViewGroup
@@ -134,25 +122,17 @@ namespace Android.Widget
     {
         public RadioGroup(Context context) : base(context) { }
 
-        public class CheckedChangeEventArgs : EventArgs
-        {
-            public CheckedChangeEventArgs(int checkedId) { CheckedId = checkedId; }
-            public int CheckedId { get; }
-        }
+        public class CheckedChangeEventArgs : EventArgs { }
 
         public event EventHandler<CheckedChangeEventArgs> CheckedChange;
-        public int CheckedRadioButtonId => Buttons.FirstOrDefault(b => b.Checked)?.Id ?? -1;
 
         IEnumerable<CompoundButton> Buttons => children.OfType<RadioButton>();
 
         internal void Checked(CompoundButton button)
         {
             foreach (var other in Buttons.Where(b => b != button)) other.Checked = false;
-            CheckedChange?.Invoke(this, new CheckedChangeEventArgs(button.Id));
+            CheckedChange?.Invoke(this, new CheckedChangeEventArgs());
         }
-
-        public void Check(int id) { if (FindViewById(id) is RadioButton b) b.Checked = true; }
-        public void ClearCheck() { foreach (var b in Buttons) b.Checked = false; }
     }
 
     public class ImageView : View
@@ -161,19 +141,11 @@ namespace Android.Widget
         // The URL an image loader was asked to show here (Glide); the phone shows it.
         public string LoadedUrl { get; set; }
         public void SetImageBitmap(Android.Graphics.Bitmap bm) { }
-        public void SetImageResource(int resId) { }
-        public void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable) { }
-        public void SetColorFilter(Android.Graphics.Color color) { }
     }
 
     public class ImageButton : ImageView
     {
         public ImageButton(Context context) : base(context) { }
-    }
-
-    public class ProgressBar : View
-    {
-        public ProgressBar(Context context) : base(context) { }
     }
 
     public class DatePicker : FrameLayout
@@ -191,8 +163,6 @@ namespace Android.Widget
         readonly string text;
         Toast(string text) { this.text = text; }
         public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast(text);
-        public static Toast MakeText(Context context, Java.Lang.ICharSequence text, ToastLength duration) => new Toast(text?.ToString());
-        public static Toast MakeText(Context context, int resId, ToastLength duration) => new Toast(context.GetString(resId));
         public void Show() => Device.Record("toast: " + text);
     }
 
@@ -201,7 +171,6 @@ namespace Android.Widget
     {
         int Count { get; }
         Java.Lang.Object GetItem(int position);
-        long GetItemId(int position);
         View GetView(int position, View convertView, ViewGroup parent);
     }
     public interface IListAdapter : IAdapter { }
@@ -212,19 +181,11 @@ namespace Android.Widget
 
     public abstract class BaseAdapter : Java.Lang.Object, IListAdapter, ISpinnerAdapter
     {
-        internal event Action Changed;
         public abstract int Count { get; }
         public abstract Java.Lang.Object GetItem(int position);
         public abstract long GetItemId(int position);
         public abstract View GetView(int position, View convertView, ViewGroup parent);
         public virtual View GetDropDownView(int position, View convertView, ViewGroup parent) => GetView(position, convertView, parent);
-        public virtual bool HasStableIds => false;
-        public virtual int ViewTypeCount => 1;
-        public virtual int GetItemViewType(int position) => 0;
-        public virtual bool IsEnabled(int position) => true;
-        public virtual bool IsEmpty => Count == 0;
-        public virtual void NotifyDataSetChanged() => Changed?.Invoke();
-        public virtual void NotifyDataSetInvalidated() => Changed?.Invoke();
     }
 
     public abstract class BaseAdapter<T> : BaseAdapter
@@ -240,7 +201,6 @@ namespace Android.Widget
         int dropDownResource;
         internal readonly List<object> items;
 
-        public ArrayAdapter(Context context, int textViewResourceId) : this(context, textViewResourceId, new object[0]) { }
         public ArrayAdapter(Context context, int textViewResourceId, IList objects)
         {
             this.context = context;
@@ -248,13 +208,10 @@ namespace Android.Widget
             items = objects.Cast<object>().ToList();
         }
 
-        public Context Context => context;
         public override int Count => items.Count;
         public override Java.Lang.Object GetItem(int position) => items[position] as Java.Lang.Object ?? new Java.Lang.Boxed(items[position]);
         public override long GetItemId(int position) => position;
         public void SetDropDownViewResource(int resource) => dropDownResource = resource;
-        public void Add(Java.Lang.Object item) { items.Add(item); NotifyDataSetChanged(); }
-        public void Clear() { items.Clear(); NotifyDataSetChanged(); }
 
         View Row(int layout, int position, ViewGroup parent)
         {
@@ -269,13 +226,7 @@ namespace Android.Widget
 
     public class ArrayAdapter<T> : ArrayAdapter
     {
-        public ArrayAdapter(Context context, int textViewResourceId) : base(context, textViewResourceId) { }
-        public ArrayAdapter(Context context, int textViewResourceId, IList<T> objects) : base(context, textViewResourceId, objects.ToList()) { }
         public ArrayAdapter(Context context, int textViewResourceId, T[] objects) : base(context, textViewResourceId, objects) { }
-        public void Add(T item) { items.Add(item); NotifyDataSetChanged(); }
-        public void Insert(T item, int index) { items.Insert(index, item); NotifyDataSetChanged(); }
-        public void Remove(T item) { items.Remove(item); NotifyDataSetChanged(); }
-        public new T GetItem(int position) => (T)items[position];
         public int GetPosition(T item) => items.IndexOf(item);
     }
 
@@ -287,40 +238,19 @@ namespace Android.Widget
 
         public class ItemClickEventArgs : EventArgs
         {
-            public ItemClickEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
-            public AdapterView Parent { get; }
-            public View View { get; }
+            public ItemClickEventArgs(int position) { Position = position; }
             public int Position { get; }
-            public long Id { get; }
         }
 
         public class ItemSelectedEventArgs : EventArgs
         {
-            public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
-            public AdapterView Parent { get; }
-            public View View { get; }
+            public ItemSelectedEventArgs(int position) { Position = position; }
             public int Position { get; }
-            public long Id { get; }
         }
 
-        public class NothingSelectedEventArgs : EventArgs
-        {
-            public NothingSelectedEventArgs(AdapterView parent) { Parent = parent; }
-            public AdapterView Parent { get; }
-        }
-
-        public class ItemLongClickEventArgs : EventArgs
-        {
-            public ItemLongClickEventArgs(bool handled, AdapterView parent, View view, int position, long id) { Handled = handled; Parent = parent; View = view; Position = position; Id = id; }
-            public bool Handled { get; set; }
-            public AdapterView Parent { get; }
-            public View View { get; }
-            public int Position { get; }
-            public long Id { get; }
-        }
+        public class NothingSelectedEventArgs : EventArgs { }
 
         public event EventHandler<ItemClickEventArgs> ItemClick;
-        public event EventHandler<ItemLongClickEventArgs> ItemLongClick;
         public event EventHandler<ItemSelectedEventArgs> ItemSelected;
         public event EventHandler<NothingSelectedEventArgs> NothingSelected;
 
@@ -334,26 +264,16 @@ namespace Android.Widget
             get => adapter;
             set
             {
-                if (adapter is BaseAdapter old) old.Changed -= RequestLayout;
                 adapter = value;
-                if (adapter is BaseAdapter now) now.Changed += RequestLayout;
                 reported = InvalidPosition;
                 selected = adapter != null && adapter.Count > 0 ? 0 : InvalidPosition;
                 RequestLayout();
             }
         }
 
-        public IAdapter GetAdapter() => adapter;
         public int Count => adapter?.Count ?? 0;
         public Java.Lang.Object GetItemAtPosition(int position) => adapter?.GetItem(position);
-        public long GetItemIdAtPosition(int position) => adapter?.GetItemId(position) ?? -1;
         public int SelectedItemPosition => selected;
-        public long SelectedItemId => selected < 0 ? long.MinValue : GetItemIdAtPosition(selected);
-        public Java.Lang.Object SelectedItem => selected < 0 ? null : GetItemAtPosition(selected);
-        public View SelectedView => this is Spinner ? rows.FirstOrDefault() : Row(selected);
-        public int FirstVisiblePosition => 0;
-        public int LastVisiblePosition => Count - 1;
-        public View GetChildAtPosition(int position) => position >= 0 && position < rows.Count ? rows[position] : null;
 
         public virtual void SetSelection(int position)
         {
@@ -385,22 +305,15 @@ namespace Android.Widget
             if (this is Spinner && selected != reported)
             {
                 reported = selected;
-                if (selected >= 0) ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, SelectedView, selected, GetItemIdAtPosition(selected)));
-                else NothingSelected?.Invoke(this, new NothingSelectedEventArgs(this));
+                if (selected >= 0) ItemSelected?.Invoke(this, new ItemSelectedEventArgs(selected));
+                else NothingSelected?.Invoke(this, new NothingSelectedEventArgs());
             }
         }
 
         internal View Row(int position) => position >= 0 && position < rows.Count ? rows[position] : null;
 
         // A tap on row n (Android gives the row to ItemClick when the row itself has no click handler).
-        internal void TapRow(int position)
-        {
-            var row = Row(position);
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this, row, position, GetItemIdAtPosition(position)));
-        }
-        internal bool HasItemClick => ItemClick != null;
-        internal void LongTapRow(int position) =>
-            ItemLongClick?.Invoke(this, new ItemLongClickEventArgs(true, this, Row(position), position, GetItemIdAtPosition(position)));
+        internal void TapRow(int position) => ItemClick?.Invoke(this, new ItemClickEventArgs(position));
 
         public override View FindViewById(int id) => base.FindViewById(id) ?? rows.Where(r => r != null).Select(r => r.FindViewById(id)).FirstOrDefault(v => v != null);
     }
@@ -408,25 +321,15 @@ namespace Android.Widget
     public class ListView : AdapterView
     {
         public ListView(Context context) : base(context) { }
-        public IListAdapter Adapter { get => (IListAdapter)RawAdapter; set => RawAdapter = value; }
-        public bool SmoothScrollbar { get; set; }
-        public bool FastScrollEnabled { get; set; }
-        public bool TextFilterEnabled { get; set; }
+        public IListAdapter Adapter { set => RawAdapter = value; }
         internal readonly List<View> footers = new List<View>();
         public void AddFooterView(View v) { footers.Add(v); v.Parent = this; }
-    }
-
-    public class GridView : ListView
-    {
-        public GridView(Context context) : base(context) { }
     }
 
     public class Spinner : AdapterView
     {
         public Spinner(Context context) : base(context) { }
-        public ISpinnerAdapter Adapter { get => (ISpinnerAdapter)RawAdapter; set => RawAdapter = value; }
-        public string Prompt { get; set; }
-        public void SetSelection(int position, bool animate) => SetSelection(position);
+        public ISpinnerAdapter Adapter { set => RawAdapter = value; }
 
         // The text of item n as the spinner's list shows it.
         internal string ItemText(int position)

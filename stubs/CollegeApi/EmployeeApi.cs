@@ -185,19 +185,6 @@ public static class EmployeeApi
                 };
             }).ToList().OrNull();
         });
-        app.Get(s, "Employee/EmployeeAttendanceDetails", c =>
-        {
-            int id = c.QI("EmployeeId"); DateTime from = c.QD("FromDate")?.Date ?? DateTime.MinValue, to = c.QD("ToDate")?.Date ?? DateTime.MaxValue.Date;
-            return new
-            {
-                EmployeeId = id,
-                AttendanceList = s.Punches.Where(p => p.EmployeeId == id && p.Time.Date >= from && p.Time.Date <= to).OrderBy(p => p.Time).Select(p => new
-                {
-                    p.EmployeeId, AttDate = Dates.Dmy(p.Time), AttTime = Clock(p.Time), AttendanceStatus = p.Status.Replace('_', ' '),
-                    AttendanceDate = p.Time, CurrentLatitude = p.Latitude, CurrentLongitude = p.Longitude
-                }).ToList()
-            };
-        });
 
         // ---------- leave ----------
         app.Get(s, "Employee/LoadStockBalance", c => Stock(s, c.QI("EmployeeId")).OrNull());
@@ -326,7 +313,6 @@ public static class EmployeeApi
             int dept = c.QI("DepartmentId") is > 0 and var d ? d : s.Employee(c.QI("EmployeeId"))?.DepartmentId ?? 0;
             return StudentApi.NoticeRows(s, n => n.Audience == "Staff" && (n.DepartmentId == 0 || n.DepartmentId == dept)).OrNull();
         });
-        app.Get(s, "Employee/Notice_AppGetByNoticeIdForUser", c => s.Notices.FirstOrDefault(n => n.NoticeId == c.QI("NoticeId")) is { } n ? StudentApi.NoticeRow(n) : null);
         app.Get(s, "Employee/GetActivities", c => s.Activities.OrderByDescending(a => a.CreatedDate)
             .Select(a => new { Activities_Body = a.Body, a.CreatedDate, a.ModifiedDate }).ToList());
     }
