@@ -100,6 +100,12 @@ namespace VallaVik.Activities
                 present.Visibility = ViewStates.Visible;
                 Toast.MakeText(this, "Scanned Successfully", ToastLength.Long).Show();
                 var wholeresult = result.Text.Split('|');
+                if (wholeresult.Length < 16)
+                {
+                    DialogHelper.ShowDialogAlert("Error", "Invalid QR code.", this);
+                    present.Visibility = ViewStates.Gone;
+                    return;
+                }
                 teacherId = wholeresult[0];
                 sessionId = wholeresult[1];
                 yearId = wholeresult[2];

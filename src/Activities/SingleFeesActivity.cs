@@ -92,7 +92,7 @@ namespace VallaVik.Activities
             {
                 btnpayment.Visibility = ViewStates.Invisible;
             }
-            else
+            else if (btnpayment.Visibility != ViewStates.Gone)
             { btnpayment.Visibility = ViewStates.Visible; }
             if (_BillStatus.Text == "Paid")
             {
@@ -119,7 +119,7 @@ namespace VallaVik.Activities
                 if (_IsProfileUpdated)
                 {
 
-                    var uri = Android.Net.Uri.Parse("http://portal.example/erp/AxisPaymentThroughApp.aspx?FeeBillId=" + FeeBillId + "&PayableAmount=" + PaybleAmount + "&StudentId=" + studentid + "");
+                    var uri = Android.Net.Uri.Parse("https://portal.example/erp/AxisPaymentThroughApp.aspx?FeeBillId=" + FeeBillId + "&PayableAmount=" + PaybleAmount + "&StudentId=" + studentid + "");
                     var i = new Intent(Intent.ActionView, uri);
                     this.StartActivity(i);
                 }
@@ -133,7 +133,7 @@ namespace VallaVik.Activities
             {
                 try
                 {
-                    var uri = Android.Net.Uri.Parse("googlechrome://navigate?url=http://portal.example/erp/StudentPortal/StudentBillPaymentReceipt.aspx?FeesPaymentId=" + FeesPaymentId);
+                    var uri = Android.Net.Uri.Parse("googlechrome://navigate?url=https://portal.example/erp/StudentPortal/StudentBillPaymentReceipt.aspx?FeesPaymentId=" + FeesPaymentId);
                     var i = new Intent(Intent.ActionView, uri);
                     this.StartActivity(i);
                 }
@@ -172,7 +172,7 @@ namespace VallaVik.Activities
                         {
                             btnpayment.Visibility = ViewStates.Invisible;
                         }
-                        else
+                        else if (btnpayment.Visibility != ViewStates.Gone)
                         {
                             btnpayment.Visibility = ViewStates.Visible;
                         }

@@ -119,6 +119,16 @@ namespace VallaVik.Activities
         /// </summary>
         private async void UploadDirectorVisit()
         {
+            if (txtFromDate.Text == "")
+            {
+                DialogHelper.ShowDialogAlert("Message", "Please Enter From Date", this);
+                return;
+            }
+            else if (txtToDate.Text == "")
+            {
+                DialogHelper.ShowDialogAlert("Message", "Please Enter To Date", this);
+                return;
+            }
             if (HasStockBalance())
             {
                 var model = new VallaVik.Model.Leave();
@@ -172,16 +182,21 @@ namespace VallaVik.Activities
                 try
                 {
                     var _mainservices = new EmployeeHttpService();
-                    // Only the exact string "Success" is checked. The finally block hides the
-                    // dialog whatever the result.
+                    // Only the exact string "Success" is checked; any other reply, null included, is
+                    // shown as a failure. The finally block hides the dialog whatever the result.
                     var status = await _mainservices.SaveLeaveDirectorApproveAsync(model);
                     if (status == "Success")
                     {
                         this.ProgressDialog.Hide();
                     }
+                    else
+                    {
+                        DialogHelper.ShowDialogAlert("Message", "Something is Wrong. Try Again!", this);
+                    }
                 }
                 catch (Exception ex)
                 {
+                    DialogHelper.ShowDialogAlert("Message", "Something is Wrong. Try Again!", this);
                     this.ProgressDialog.Hide();
                 }
                 finally
@@ -384,8 +399,9 @@ namespace VallaVik.Activities
             }
         }
         /// <summary>
-        /// Changing the type swaps the format adapter. For types other than 1, only "Select" is
-        /// offered, so LeaveFormat becomes "Select" and counts use full days.
+        /// Changing the type swaps the format adapter. For type 1 the format already chosen stays
+        /// selected; for other types only "Select" is offered, so LeaveFormat becomes "Select" and
+        /// counts use full days.
         /// </summary>
         private void spnLeaveType_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
         {
@@ -395,6 +411,7 @@ namespace VallaVik.Activities
             {
                 var adapter2 = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleSpinnerDropDownItem, ArrLeaveFormat);
                 spnLeaveFormat.Adapter = adapter2;
+                spnLeaveFormat.SetSelection(adapter2.GetPosition(LeaveFormat));
             }
             else
             {
@@ -467,7 +484,7 @@ namespace VallaVik.Activities
             String Str1 = txtFromDate.Text.Trim(); 
             String Str2 = txtToDate.Text.Trim(); 
             // Throws a FormatException for an empty or differently formatted date. Callers do not
-            // catch it.
+            // catch it; UploadDirectorVisit asks for an empty date before calling.
             DateTime dt1 = DateTime.ParseExact(Str1, formats, new CultureInfo("en-US"), DateTimeStyles.None); 
             DateTime dt2 = DateTime.ParseExact(Str2, formats, new CultureInfo("en-US"), DateTimeStyles.None);
             if (LeaveTypeId == 1)

@@ -223,8 +223,8 @@ namespace VallaVik.Activities
                 // The value 1 selects the academic feedback form in the request.
                 int AcademicFeedback = 1;              
                 List<FeedbackFormModel> FeedbackFormModelData = await service.LoadFeedbackForm(StudentFeedbackRegistrationId, TeacherId, AcademicFeedback, StudentFeedbackMasterId);
-                // A null result replaces the list, so a later back press or submit would fail on
-                // the null list.
+                // A null result replaces the list; the else branch below puts back an empty one, so
+                // a later back press or submit finds a list.
                 this.ListTarget = FeedbackFormModelData;
                 if (this.ListTarget != null)
                 {
@@ -238,6 +238,7 @@ namespace VallaVik.Activities
                     _ProgressDialog.Hide();
                 }
                 else {
+                    this.ListTarget = new List<FeedbackFormModel>();
                     txt_totalquestions.Visibility = ViewStates.Invisible;
                     DialogHelper.ShowDialogAlert("Error", "No Data Found", this);
 

@@ -35,12 +35,13 @@ namespace VallaVik.Activities
         {
 
             base.OnResume();
-            // Startup runs on a worker task so the 3-second wait does not block the UI thread.
+            // Startup runs as a task on the UI thread, as it touches the logo view; the 3-second
+            // wait is awaited, so it does not block the UI thread.
             Task startupWork = new Task(() =>
             {
                 SimulateStartup();
             });
-            startupWork.Start();
+            startupWork.Start(TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         async void SimulateStartup()

@@ -130,6 +130,7 @@ namespace VallaVik.Activities
                     q.PutExtra("Date", Date);
                     q.PutExtra("periodId", periodId);
                     StartActivity(q);
+                    Finish();
                     }
 
                     else
@@ -152,6 +153,7 @@ namespace VallaVik.Activities
                     q.PutExtra("Date", Date);
                     q.PutExtra("periodId", periodId);
                     StartActivity(q);
+                    Finish();
                     }
               
             };
@@ -192,7 +194,7 @@ namespace VallaVik.Activities
                 {
                     // Only the logged-in employee's own entry is kept, matched by EmpCode, so the
                     // spinner normally shows one name.
-                    teachers = teachers.Where(item=> item.EmpCode.Equals(EmpCode)).ToList();
+                    teachers = teachers.Where(item=> EmpCode.Equals(item.EmpCode)).ToList();
                     string[] array = teachers.Select(x => x.FullName).ToArray();
                     var adapter = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleSpinnerItem, array);
                     // The handler is attached before the adapter is set, so the first item's
@@ -206,7 +208,7 @@ namespace VallaVik.Activities
             }
             catch (Exception)
             {
-
+                DialogHelper.ShowDialogAlert("Error", "exception!",this);
             }
 
         }

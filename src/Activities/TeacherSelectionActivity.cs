@@ -92,15 +92,17 @@ namespace VallaVik.Activities
         }
 
         /// <summary>
-        /// async void: the caller continues without waiting, and any failure, including of the
-        /// server call, is swallowed so no dialog appears.
+        /// async void: the caller continues without waiting. The finished status is saved only
+        /// once the server has answered; a failed call (a null reply) shows an error instead.
         /// </summary>
         private async void FeedBackStatusComplete(int studentFeedbackRegistrationId)
         {
             try
             {
                 StudentHttpService studentHttpService = new StudentHttpService();
-                await studentHttpService.StudentFeedBackCompleteStatus(studentFeedbackRegistrationId);
+                if (await studentHttpService.StudentFeedBackCompleteStatus(studentFeedbackRegistrationId) == null)
+                    throw new Exception();
+                endFeedBackProccess();
 
                 // MainActivity is opened only after the user dismisses the dialog, carrying the
                 // user type and the id read from preferences.
@@ -114,7 +116,7 @@ namespace VallaVik.Activities
             }
             catch (Exception ex)
             {
-
+                DialogHelper.ShowDialogAlert("Error", "Something is Wrong!", this);
             }
         }
 
@@ -148,9 +150,6 @@ namespace VallaVik.Activities
                     if (teachersNotCompleted.Count == 0)
                     {
                         FeedBackStatusComplete(StudentFeedbackRegistrationId);
-                        // Runs right after the async completion call starts, so status "2" is
-                        // saved before the server has answered.
-                        endFeedBackProccess();
                     }
                 }
                 else

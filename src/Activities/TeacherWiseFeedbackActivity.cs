@@ -334,8 +334,8 @@ namespace VallaVik.Activities
               
                 List<FeedbackFormModel> target = await httpService.LoadFeedbackForm(StudentFeedbackRegistrationId, TeacherId, Type, StudentFeedbackMasterId);
 
-                // Assigned before the null check, so a null result leaves ListTarget null and the
-                // Submit and spinner checks would then throw.
+                // Assigned before the null check; on a null result the else branch puts back an
+                // empty list, so the Submit and spinner checks find a list.
                 ListTarget = target;
                 if (ListTarget != null)
                 {
@@ -349,6 +349,7 @@ namespace VallaVik.Activities
                 }
                 else
                 {
+                    ListTarget = new List<FeedbackFormModel>();
                     txt_totalquestions.Visibility = ViewStates.Invisible;
                     DialogHelper.ShowDialogAlert("Error", "No Data Found", this);
                     _ProgressDialog.Hide();

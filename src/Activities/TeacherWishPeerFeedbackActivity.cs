@@ -166,8 +166,8 @@ namespace VallaVik.Activities
 				EmployeeHttpService _feedbackHttpService = new EmployeeHttpService();
 
 				ListTarget = await _feedbackHttpService.LoadTeacherFeedbackFormGetAllAsync(UserId,TeacherId, StudentFeedbackMasterId);
-				// A null result from the service means no form data. The list keeps its null value
-				// and no adapter is set.
+				// A null result from the service means no form data. No adapter is set, and the else
+				// branch puts back an empty list for BtnSubmit_Click.
 				if (ListTarget != null)
 				{
 					this.txt_totalquestions.Visibility = ViewStates.Visible;
@@ -179,6 +179,7 @@ namespace VallaVik.Activities
 				}
 				else
 				{
+					ListTarget = new List<FeedbackFormModel>();
 					this.txt_totalquestions.Visibility = ViewStates.Invisible;
 					DialogHelper.ShowDialogAlert("Error", "No Data Found", this);
 

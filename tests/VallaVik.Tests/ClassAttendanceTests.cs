@@ -45,7 +45,10 @@ namespace VallaVik.Tests
         {
             LogInStudent("UG2401", "pass123");
             string Qr(DateTime at) => $"scan 2|16|1|1|HONS|1|1|11|3|EMP002|{DateTime.Today:yyyy-MM-dd}||2024-2025|Physics|Mitali Banerjee|{at:yyyy-MM-dd HH:mm:ss}";
-            Assert.Contains("The QR code is older than 1 hour", Run("tap lin_attendanceqrsemwise", "tap scanButton", Qr(DateTime.Now.AddHours(-2))));
+            var notOurs = Run("tap lin_attendanceqrsemwise", "tap scanButton", "scan https://college.example/");
+            Assert.Contains("Invalid QR code.", notOurs);
+            Assert.DoesNotContain("btnPresent", notOurs);
+            Assert.Contains("The QR code is older than 1 hour", Run("button OK", "tap scanButton", Qr(DateTime.Now.AddHours(-2))));
             Assert.Contains("Attendance Marked Successfully", Run("button OK", "tap scanButton", Qr(DateTime.Now), "tap btnPresent"));
             Assert.Contains(Api.Data.Attendance, a => a.StudentId == 1 && a.Date == DateTime.Today && a.Period == 3 && a.IsPresent && a.Source == "QR");
             var s3 = Run("button OK", "back", "tap lin_Attendance", "tap search");

@@ -116,10 +116,24 @@ namespace VallaVik.Tests
             Assert.Contains("Please Enter From Date", Run("tap lin_leaveapply", "tap btnLeaveRequest", "tap btnGetLeaveHistory"));
             var s = Run("button OK", "tap txtFromDate", "date " + Day(7), "tap txtToDate", "date " + Day(8), "tap btnGetLeaveHistory");
             Assert.Contains("listviewLeaveHistory ListView (1 rows)", s);
+            // The request is gone from the server when opened, then when saved: each says so.
+            var pending = Api.Data.Leaves.Single(x => x.LeaveId == 2);
+            Api.Data.Leaves.Remove(pending);
+            Assert.Contains("Please Enter From Date", Run("tap listviewLeaveHistory[0]", "tap btnApplyFeed"));
+            s = Run("button OK", "tap txtFromDate", "date " + Day(7), "tap txtToDate", "date " + Day(8), "tap btnApplyFeed");
+            Assert.Contains("Something is Wrong. Try Again!", s);
+            Api.Data.Leaves.Insert(1, pending);
+            Run("button OK", "back");
             s = Run("tap listviewLeaveHistory[0]", "pick spinnerStatus Approved", "type txtComment Get well soon", "tap btnApplyFeed");
             Assert.Contains(Row("FullName", "Arup Kumar Mondal"), s);
             var l = Api.Data.Leaves.Single(x => x.LeaveId == 2);
             Assert.Equal(("Approved", "Get well soon", 2, 2m), (Api.Data.StatusName(l.StatusId), l.Comment, l.ApprovedBy, l.NoOfDays));
+            // A half-day Casual Leave keeps its format, and its two days count as one.
+            Api.Data.Leaves.Single(x => x.LeaveId == 1).LeaveFormat = "Half";
+            s = Run("back", "tap txtFromDate", "date " + Day(-20), "tap txtToDate", "date " + Day(-19), "tap btnGetLeaveHistory", "tap listviewLeaveHistory[0]");
+            Assert.Contains("spinnerLeaveFormat Spinner \"Half\"", s);
+            Run("tap btnApplyFeed");
+            Assert.Equal(1m, Api.Data.Leaves.Single(x => x.LeaveId == 1).NoOfDays);
             Run("back", "back", "menu nav_LogOut");
             LogInEmployee("EMP003", "pass123");
             AssertRow(Item(Run("tap lin_leaveapply"), 1), "LeaveTypeName", "Medical Leave", "LeaveCredit", "10", "LeaveTaken", "2", "LeaveBalance", "8");

@@ -64,6 +64,13 @@ namespace VallaVik.Tests
             Assert.Contains("Please Select Teacher", Run("tap button1"));
             Run("button OK", "tap spinnerTeacher", "type etSearch mit", "tap listview[0]");
             Assert.Contains("edit_Status EditText \"Pending\"", Run("tap button1"));
+            // The feedback is gone from the server, so no form data comes: Submit says so.
+            var master = Api.Data.FeedbackMasters.Single(m => m.StudentFeedbackMasterId == 4);
+            Api.Data.FeedbackMasters.Remove(master);
+            Assert.Contains("No Data Found", Run("tap button10"));
+            Assert.Contains("Feedback Not Submitted", Run("button OK", "tap btnSubmit"));
+            Api.Data.FeedbackMasters.Add(master);
+            Run("button OK", "back", "pick spinnerFeedback Peer Feedback 2024-25", "tap spinnerTeacher", "type etSearch mit", "tap listview[0]", "tap button1");
             Run("tap button10", "tap Feedbacklist_Header[0]/myRadioButton1", "tap Feedbacklist_Header[1]/myRadioButton2");
             var refused = Run("tap btnSubmit");
             Assert.Contains("Left to Attempt : 1", refused);

@@ -13,7 +13,14 @@ namespace VallaVik.Tests
         public void S10_StudentGivesTeacherWiseFeedback()
         {
             LogInStudent("UG2401", "pass123");
-            Run("tap linFeedBack", "tap listFeedback[0]", "tap list_teacher[0]");
+            Run("tap linFeedBack", "tap listFeedback[0]");
+            // The registration is gone from the server, so no question list comes: Submit says so.
+            var reg = Api.Data.Registrations.Single(r => r.StudentFeedbackRegistrationId == 11);
+            Api.Data.Registrations.Remove(reg);
+            Assert.Contains("No Data Found", Run("tap list_teacher[0]"));
+            Assert.Contains("Feedback Not Submitted", Run("button OK", "tap btnSubmit"));
+            Api.Data.Registrations.Insert(0, reg);
+            Run("button OK", "back", "tap list_teacher[0]");
             var refused = Answer(skip: 3);
             Assert.Contains("Left to Attempt : 1", refused);
             Assert.Empty(Api.Data.TeacherAnswers);

@@ -26,15 +26,21 @@ namespace VallaVik.Tests
         [Fact]
         public void S8_StudentPaysUnpaidBillOrOpensReceipt()
         {
+            // Bill 101 was paid before its due date, which is still ahead.
+            var paidEarly = Api.Data.Bills.Single(b => b.FeeBillId == 101);
+            paidEarly.DueDate = System.DateTime.Today.AddDays(10);
             LogInStudent("UG2401", "pass123");
             Run("tap linFees", "tap listviewnotice[1]/MainLayout");
-            Assert.Contains("http://portal.example/erp/AxisPaymentThroughApp.aspx?FeeBillId=102&PayableAmount=13500.00&StudentId=1", Run("tap btnPayment"));
+            Assert.Contains("browser: https://portal.example/erp/AxisPaymentThroughApp.aspx?FeeBillId=102&PayableAmount=13500.00&StudentId=1", Run("tap btnPayment"));
             Assert.DoesNotContain(Api.Data.Payments, p => p.FeeBillId == 102);
             Run("back", "tap listviewnotice[0]/MainLayout");
             Assert.DoesNotContain("btnPayment", Run("screen"));
-            Assert.Contains("StudentBillPaymentReceipt.aspx?FeesPaymentId=9001", Run("tap btnBillDetailsets"));
+            Assert.Contains("browser: googlechrome://navigate?url=https://portal.example/erp/StudentPortal/StudentBillPaymentReceipt.aspx?FeesPaymentId=9001", Run("tap btnBillDetailsets"));
+            // Reopened while its fee reload fails (the bill is gone from the server): still no Pay button.
+            Api.Data.Bills.Remove(paidEarly);
+            Assert.DoesNotContain("btnPayment", Run("back", "tap listviewnotice[0]/MainLayout"));
 
-            Run("back", "menu nav_LogOut");
+            Run("button OK", "back", "menu nav_LogOut");
             LogInStudent("UG2402", "pass123");
             var refused = Run("tap linFees", "tap listviewnotice[0]/MainLayout", "tap btnPayment");
             Assert.Contains("Your Profile is not Eligible For Payment!", refused);
