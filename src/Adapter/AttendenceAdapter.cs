@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Android.Content;
 using Android.Widget;
@@ -16,6 +17,7 @@ namespace VallaVik.Adapter
     {
         private Context context;
         private List<StudentAttendance> items;
+        private Dictionary<View, EventHandler> rowClicks = new Dictionary<View, EventHandler>();
 
         public AttendenceAdapter(Context context, List<StudentAttendance> items)
         {
@@ -61,9 +63,11 @@ namespace VallaVik.Adapter
             layout.FocusableInTouchMode = false;
             layout.Clickable = true;
 
-            // A new handler is added on every bind, so a recycled row collects several handlers
-            // and one tap can start the activity more than once.
-            layout.Click +=delegate {
+            // A reused row's handler for its earlier item is removed first, so one tap starts the
+            // activity once, for this item.
+            if (rowClicks.TryGetValue(layout, out EventHandler oldClick))
+                layout.Click -= oldClick;
+            rowClicks[layout] = delegate {
                 
                 var intent = new Intent(context, typeof(SingleAttendanceActivity));
                 // NewTask is needed because context may not be an Activity context.
@@ -79,6 +83,7 @@ namespace VallaVik.Adapter
                 intent.PutExtra("Year", item.Year);
                 context.StartActivity(intent);
             };
+            layout.Click += rowClicks[layout];
             return convertView;
         }
     }

@@ -8,6 +8,7 @@ using Android.Views;
 using AndroidX.RecyclerView.Widget;
 using VallaVik.Model;
 using Android.App;
+using Com.Bumptech.Glide;
 
 namespace VallaVik.Adapter
 {
@@ -39,20 +40,20 @@ namespace VallaVik.Adapter
             EmployeeListModel currentRow = _rowItems[position];
             vh.tvName.Text = currentRow.FullName;
             vh.tvContent.Text = currentRow.DepartmentName;
-            // The photo is downloaded synchronously while binding, so every bind waits for the
-            // network on the calling thread.
-            Bitmap pic = GetImageBitmapFromUrl("https://college.example/erp/Common/" + currentRow.Photo);
-            vh.man.SetImageBitmap(pic);
+            // Glide loads the photo off the UI thread, so binding does not wait for the network.
+            Glide.With(_context).Load("https://college.example/erp/Common/" + currentRow.Photo).Into(vh.man);
 
-            // A handler is added on each bind, so a recycled holder ends up with several handlers
-            // that each start an activity.
-            vh.Employeelist.Click+=delegate 
+            // The holder's handler for its earlier employee is removed first, so one tap starts
+            // one activity, for this employee.
+            vh.Employeelist.Click -= vh.RowClick;
+            vh.RowClick = delegate 
             {
                 var activity2 = new Intent(_context, typeof(Activities.SingleEmployeeActivity));
                 activity2.AddFlags(ActivityFlags.NewTask);
                 activity2.PutExtra("EmployeeId", currentRow.EmployeeId);
                 _context.StartActivity(activity2);
             };
+            vh.Employeelist.Click += vh.RowClick;
 
 
         }
@@ -87,6 +88,7 @@ namespace VallaVik.Adapter
     class EmployeeListAdapterViewHolder : RecyclerView.ViewHolder
     {
         View _itemView;
+        public EventHandler RowClick;
         public TextView tvName => _itemView.FindViewById<TextView>(Resource.Id.txt_name);
         public TextView tvContent => _itemView.FindViewById<TextView>(Resource.Id.txtdep);
         public ImageView man => _itemView.FindViewById<ImageView>(Resource.Id.img_ic_employeehome);

@@ -125,6 +125,25 @@ namespace VallaVik.Adapter
                     }
                 };
 
+                // A saved answer is checked again when the row is rebuilt; the handlers above
+                // clear the other group's buttons.
+                if (item.FeedbackAnswerId == 1)
+                {
+                    type1.Checked = true;
+                }
+                else if (item.FeedbackAnswerId == 2)
+                {
+                    type2.Checked = true;
+                }
+                else if (item.FeedbackAnswerId == 3)
+                {
+                    type3.Checked = true;
+                }
+                else if (item.FeedbackAnswerId == 4)
+                {
+                    type4.Checked = true;
+                }
+
                 // Records answer 1 when type1 is already checked at bind time, since no
                 // CheckedChange fires for that.
                 if (type1.Checked)

@@ -52,6 +52,15 @@ namespace VallaVik.Adapter
             this._tvpresentStudent = tvpresentStudent;
             this._selectall = selectall;
             this._EmpRole = EmpRole;
+            // With select-all, every student is marked present once, before any row is drawn, so
+            // a later tap on a row is kept when the row is drawn again.
+            if (_selectall == "True")
+            {
+                foreach (StudentAttendanceListModel smi in items)
+                {
+                    smi.IsPresent = "True";
+                }
+            }
         }
         public override StudentAttendanceListModel this[int position]
         {
@@ -108,18 +117,6 @@ namespace VallaVik.Adapter
             _tvNumberofStudents.Text = Count.ToString();
             int presentStudents = 0;
             int absentStudents = 0;
-            // With select-all, each row drawn writes "True" back into the list for its student.
-            // Rows never drawn keep their earlier value.
-            if (_selectall == "True")
-            {
-                int aa = 0;
-
-                for (aa = 0; aa < Count; aa++)
-                {
-                    chk.Checked = true;
-                    items.Where(r => r.StudentId == item.StudentId).First().IsPresent = "True";
-                }
-            }
             if (item.IsPresent == "True")
             {
                 chk.Checked = true;
@@ -160,8 +157,8 @@ namespace VallaVik.Adapter
                 _tvabsentStudents.Text = absentStudents.ToString();
                 _tvpresentStudent.Text = presentStudents.ToString();
             };
-            // This recount also runs on every draw, so the totals include any present marks that
-            // select-all just forced.
+            // This recount also runs on every draw, so the totals include the present marks that
+            // select-all set.
             presentStudents = 0;
             absentStudents = 0;
             foreach (StudentAttendanceListModel smi in items)

@@ -25,6 +25,13 @@ namespace VallaVik.Adapter
             this.context = context;
             _TeacherId = TeacherId;
             _TeacherType = TeacherType;
+            // Every item is stamped with this adapter's teacher id and type, shown or not, so the
+            // list carries them when it is read back.
+            foreach (var item in items)
+            {
+                item.TeacherType = _TeacherType;
+                item.TeacherId_FK = _TeacherId;
+            }
         }
 
 
@@ -71,11 +78,6 @@ namespace VallaVik.Adapter
             RadioButton type4 = convertView.FindViewById<RadioButton>(Resource.Id.myRadioButton4);
             lblQuestions.Text = (position + 1).ToString() + ") " + item.QuestionDescription;
            
-
-            // Every item shown is stamped with this adapter's teacher id and type, so the list
-            // carries them when it is read back.
-            item.TeacherType = _TeacherType;
-            item.TeacherId_FK = _TeacherId;
 
             // Answer scale is 3 for the first button down to 0 for the fourth; any other value
             // leaves all four unchecked.

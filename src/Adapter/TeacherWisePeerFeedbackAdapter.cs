@@ -11,7 +11,7 @@ namespace VallaVik.Adapter
 {
     /// <summary>
     /// Binds one peer feedback question per row; the teacher ids and master id are copied onto each
-    /// item it shows.
+    /// item it is given.
     /// </summary>
     class TeacherWisePeerFeedbackAdapter : BaseAdapter<FeedbackFormModel>
     {
@@ -30,6 +30,15 @@ namespace VallaVik.Adapter
             _TeacherType = TeacherType;
             _GivenByTeacherId= GivenByTeacherId;
             _StudentFeedbackMasterId = StudentFeedbackMasterId;
+            // Every item is stamped, shown or not, so rows never scrolled into view carry these
+            // ids too.
+            foreach (var item in items)
+            {
+                item.TeacherType = _TeacherType;
+                item.TeacherId_FK = _TeacherId_FK;
+                item.GivenByTeacherId = _GivenByTeacherId;
+                item.StudentFeedbackMasterId = _StudentFeedbackMasterId;
+            }
         }
                  
 
@@ -73,12 +82,6 @@ namespace VallaVik.Adapter
             RadioButton type4 = convertView.FindViewById<RadioButton>(Resource.Id.myRadioButton4);
             RadioGroup rg1 = convertView.FindViewById<RadioGroup>(Resource.Id.radioGroup1);
             lblQuestions.Text = (position + 1).ToString() + ") " + item.QuestionDescription;
-            // Stamping happens only when a row is bound, so items never scrolled into view keep
-            // their own ids.
-            item.TeacherType = _TeacherType;
-            item.TeacherId_FK = _TeacherId_FK;
-            item.GivenByTeacherId = _GivenByTeacherId;
-            item.StudentFeedbackMasterId = _StudentFeedbackMasterId;
 
             // Peer scale runs one step higher than the student scale: 4 for the first button down
             // to 1 for the fourth. Zero or anything else leaves none checked.

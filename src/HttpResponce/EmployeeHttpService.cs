@@ -193,9 +193,7 @@ namespace VallaVik.HttpResponce
         {
             try
             {
-                // feedbackFor and feedbackName are inserted into the URL as-is. Any '&', '#' or
-                // space in them changes or cuts off the query string the server receives.
-                var response = await GetAsync($"Employee/LoadFeedbackMaster?SessionId={sessionId}&FeedbackFor={feedbackFor}&FeedbackName={feedbackName}");
+                var response = await GetAsync($"Employee/LoadFeedbackMaster?SessionId={sessionId}&FeedbackFor={Uri.EscapeDataString(feedbackFor)}&FeedbackName={Uri.EscapeDataString(feedbackName)}");
                 if (response != null)
                 {
                     return JsonConvert.DeserializeObject<List<ADMFeedbacMaster>>(response);
@@ -564,8 +562,7 @@ namespace VallaVik.HttpResponce
             }
             catch (Exception ex)
             {
-                // On failure this is exception text, not a server reply.
-                return ex.Message;
+                return null;
             }
         }
         //Employee Notice

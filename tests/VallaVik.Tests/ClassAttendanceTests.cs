@@ -51,6 +51,12 @@ namespace VallaVik.Tests
             var s3 = Run("button OK", "back", "tap lin_Attendance", "tap search");
             Assert.Contains("txtStudent_Period TextView \"3rd Period (11:40-12:30)\"", s3);
             Assert.Contains("txtAttendance_Status TextView \"Yes\"", s3);
+            // The server cannot be reached: the failure is not shown as the server's reply.
+            Run("back", "tap lin_attendanceqrsemwise", "tap scanButton", Qr(DateTime.Now));
+            Api.Dispose();
+            var failed = Run("tap btnPresent");
+            Assert.Contains("Something is Wrong", failed);
+            Assert.DoesNotContain("\"Response\"", failed);
         }
 
         [Fact]
