@@ -48,9 +48,9 @@ namespace VallaVik.Fragments
 
             _layoutDatePickerAttendance.Click += _layoutDatePickerAttendance_Click;
             fromDate.Click += fromDate_Click;
-            // This label only shows today's date. AttendanceDate stays null until a date is
-            // picked, so a search before any pick sends a null date.
+            // Until a date is picked, the label and the request both use today's date.
             fromDate.Text = "Date: " + DateTime.Now.ToString("dd-MM-yyyy");
+            AttendanceDate = DateTime.Now.ToString("yyyy-MM-dd");
 
             search.Click += Search_Click;
 
@@ -134,12 +134,16 @@ namespace VallaVik.Fragments
     }
 
     /// <summary>
-    /// Holds its context, date and listener only in fields set by the constructor. A dialog rebuilt
-    /// by the system through a parameterless constructor would not have them.
+    /// Holds its context, date and listener in fields set by the constructor. A dialog rebuilt by
+    /// the system through the parameterless constructor uses its activity and its target fragment.
     /// </summary>
     public class DatePickerDialogFragment : Android.App.DialogFragment
     {
         #region Constructor
+
+        public DatePickerDialogFragment()
+        {
+        }
 
         public DatePickerDialogFragment(
             Context context,
@@ -149,6 +153,7 @@ namespace VallaVik.Fragments
             _context = context;
             _date = date;
             _listener = listener;
+            SetTargetFragment(listener as Android.App.Fragment, 0);
         }
 
         #endregion Constructor
@@ -158,8 +163,8 @@ namespace VallaVik.Fragments
         public override Dialog OnCreateDialog(Bundle savedState)
         {
             var datePickerDialog = new DatePickerDialog(
-                _context,
-                _listener,
+                _context ?? Activity,
+                _listener ?? TargetFragment as DatePickerDialog.IOnDateSetListener,
                 _date.Year,
                 _date.Month - 1,
                 _date.Day);

@@ -84,7 +84,7 @@ namespace VallaVik.Fragments
 
 
                 // report is dereferenced without a null check. A null report throws and is handled
-                // by the catch, which shows no alert.
+                // by the catch, which shows the error alert.
                 if (report.students != null)
                 {
                     txtTotalclass.Text = report.OverAllTotalClass;
@@ -97,7 +97,7 @@ namespace VallaVik.Fragments
 
                 }
                 // A null students list hides the list area and shows a message. The catch path
-                // hides the list with no message.
+                // hides the list and shows the error alert.
                 lin_attendancelist.Visibility = ViewStates.Gone;
                 ContainerActivity.ProgressDialog.Hide();
                 DialogHelper.ShowDialogAlert("Message", "No Attendance Record Found!", ContainerActivity);
@@ -107,6 +107,7 @@ namespace VallaVik.Fragments
             {
                 lin_attendancelist.Visibility = ViewStates.Gone;
                 ContainerActivity.ProgressDialog.Hide();
+                DialogHelper.ShowDialogAlert("Error", "Some error occured . Please try again!", ContainerActivity);
                 return;
             }
             finally

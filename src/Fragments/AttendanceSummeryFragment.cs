@@ -243,7 +243,7 @@ namespace VallaVik.Fragments
             // Positions map one-to-one onto the server's programme list. No "SELECT" row is
             // inserted here.
             programmeCode = Convert.ToString(programmes[e.Position].ProgrammeCode);
-            int Programme_Id = Convert.ToInt32(programmes[e.Position].ProgrammeId);
+            ProgrammeId = Convert.ToString(programmes[e.Position].ProgrammeId);
 
             // Only "UG", "BCA" and "PG" produce year rows. Any other code gets just "SELECT".
             if (programmeCode != "SELECT")
@@ -308,6 +308,7 @@ namespace VallaVik.Fragments
             // example, year 2 gives 3 and 4.
             if ((ProgrammeCode.Equals("PG")) || (ProgrammeCode.Equals("BCA")))
             {
+                spnSemester.Enabled = true;
                 if (Yearid.Equals("1"))
                 {
                     semesters.Clear();
@@ -416,6 +417,7 @@ namespace VallaVik.Fragments
 
             spnsubType.Adapter = new ArrayAdapter<string>(ContainerActivity, Android.Resource.Layout.SimpleSpinnerItem, SubjectTypeName);
 
+            spnsubType.ItemSelected -= spnSubType_ItemSelected;
             spnsubType.ItemSelected += spnSubType_ItemSelected;
         }
         private void spnSubType_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
@@ -423,13 +425,8 @@ namespace VallaVik.Fragments
             Spinner spinner = (Spinner)sender;
 
              SubTypeId = Convert.ToString(subjectTypes[e.Position].SubjectTypeId);
-             // This overwrites the id with the display name, so "HONS" becomes "Honours". That
-             // name is what the subject lookup and the search extras receive.
-             SubTypeId = Convert.ToString(subjectTypes[e.Position].SubjectTypeName);
 
 
-            // The "SELECT" row's name is "SELECT", not "0", so choosing it also triggers a subject
-            // load.
             if(SubTypeId != "0")
             {
                 ContainerActivity.ProgressDialog.Show();

@@ -82,6 +82,7 @@ namespace VallaVik.Fragments
             catch (System.Exception ex)
             {
                 _progressDialog.Hide();
+                DialogHelper.ShowDialogAlert("Error", "Some error occured . Please try again!", ContainerActivity);
             }
             finally { _progressDialog.Hide(); }
 

@@ -45,8 +45,8 @@ namespace VallaVik.Fragments
 
         private void Search_Click(object sender, EventArgs e)
         {
-            LoadTarget();
             ContainerActivity.ProgressDialog.Show();
+            LoadTarget();
         }
 
         private async void LoadTarget()

@@ -240,6 +240,13 @@ namespace VallaVik.Fragments
 				btngetlist.Click -= Btngetlist_Click;
 				btngetlist.Click += Btngetlist_Click;
 			}
+			else
+			{
+				txtRoll.Visibility = ViewStates.Gone;
+				txtReg.Visibility = ViewStates.Gone;
+				txtNo.Visibility = ViewStates.Gone;
+				btngetlist.Enabled = false;
+			}
 		}
 		private async void LoadTarget(int studentid, int ExamNameId)
 		{

@@ -32,9 +32,13 @@ namespace VallaVik.SearchDialogFragment
         
 
         /// <summary>
-        /// The activity reference is held directly; the teacher list, selected id, name and the
-        /// field showing the choice all belong to it.
+        /// The teacher list, selected id, name and the field showing the choice all belong to the
+        /// activity; OnCreateView takes it from Activity, so a dialog rebuilt by the system has it too.
         /// </summary>
+        public TeacherSearchDialogFragment()
+        {
+        }
+
         public TeacherSearchDialogFragment(CheckTeacherPeerFeedbackActivity checkTeacherPeerFeedbackActivity)
         {
             this.checkTeacherPeerFeedbackActivity = checkTeacherPeerFeedbackActivity;
@@ -47,6 +51,7 @@ namespace VallaVik.SearchDialogFragment
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             View view = inflater.Inflate(Resource.Layout.searchable_listview, container, false);
+            checkTeacherPeerFeedbackActivity = (CheckTeacherPeerFeedbackActivity)Activity;
             _ProgressDialog = new ProgressDialog(Activity);
             _ProgressDialog.SetMessage("Please Wait....");
             _ProgressDialog.SetCanceledOnTouchOutside(false);

@@ -179,6 +179,8 @@ namespace Android.App
         public FragmentManager FragmentManager => Activity?.FragmentManager;
         public View View { get; internal set; }
         public Bundle Arguments { get; set; }
+        public Fragment TargetFragment { get; private set; }
+        public void SetTargetFragment(Fragment fragment, int requestCode) => TargetFragment = fragment;
 
         public virtual void OnCreate(Bundle savedInstanceState) { }
         public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;

@@ -57,7 +57,10 @@ namespace VallaVik.Tests
         public void E11_StaffSeesStudentAttendanceSummary()
         {
             LogInEmployee("EMP002", "pass123");
-            var screen = Run("tap lin_report", "pick spnProgramme UG", "pick spnYear 1st Year", "pick spnSemester 1", "pick spnSubjectType Honours",
+            Assert.Contains("Please Choose Subject Type!", Run("tap lin_report", "pick spnProgramme UG", "pick spnYear 1st Year", "pick spnSemester 1", "tap search"));
+            // UG's 2nd year has no semesters to pick; BCA's 1st year has two.
+            Assert.Contains("spnSemester Spinner \"1\"", Run("button OK", "pick spnYear 2nd Year", "pick spnProgramme BCA", "pick spnYear 1st Year", "pick spnSemester 1"));
+            var screen = Run("pick spnProgramme UG", "pick spnYear 1st Year", "pick spnSemester 1", "pick spnSubjectType Honours",
                 "pick spnSubject Physics", "tap search");
             // Seeded Physics classes: three held; Ananya missed one, Priya none.
             Assert.Contains("Total Present : 2\"\n      ctotalpercentage TextView \"Total Percentage : 66.67", screen);
