@@ -53,8 +53,8 @@ namespace VallaVik.Fragments
             fab_share.Click += (object o, EventArgs e) =>
             {
                 Intent SharingIntent = new Intent(Android.Content.Intent.ActionSend);
-                SharingIntent.PutExtra(Android.Content.Intent.ExtraText, ShareImage);
-                SharingIntent.SetType("image/png");
+                SharingIntent.PutExtra(Android.Content.Intent.ExtraText, ShareLink);
+                SharingIntent.SetType("text/plain");
                 ContainerActivity.StartActivity(SharingIntent);
             };
             return view;

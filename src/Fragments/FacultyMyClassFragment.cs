@@ -67,6 +67,8 @@ namespace VallaVik.Fragments
             textFromDate.Text = textFromDate.Text.Replace("-", "/");
             textToDate.Text = DateTime.Now.ToString("MM/dd/yyyy");
             textToDate.Text = textToDate.Text.Replace("-", "/");
+            _selectedFromDate = DateTime.Today.AddYears(-1);
+            _selectedToDate = DateTime.Today;
             if (Convert .ToInt32 (UserId) == 1)
             {
                 spnTeacher.Enabled = true;
@@ -104,10 +106,15 @@ namespace VallaVik.Fragments
                     }
                     ContainerActivity.ProgressDialog.Hide();
                 }
+                else
+                {
+                    DialogHelper.ShowDialogAlert("Message", "Something is wrong!", ContainerActivity);
+                }
             }
             catch (System.Exception ex)
             {
                 ContainerActivity.ProgressDialog.Hide();
+                DialogHelper.ShowDialogAlert("Message", "Something is wrong!", ContainerActivity);
             }
             finally { ContainerActivity.ProgressDialog.Hide(); }
         }

@@ -127,34 +127,41 @@ namespace VallaVik.Fragments
             var status = await CheckAndRequestPermissionAsync(new Xamarin.Essentials.Permissions.LocationWhenInUse());
             if (status == PermissionStatus.Granted)
             {
-                var Location = await Geolocation.GetLastKnownLocationAsync();
+                try
+                {
+                    var Location = await Geolocation.GetLastKnownLocationAsync();
                 
-                if (Location == null)
-                {
-                   
-                    Location = await Geolocation.GetLocationAsync(new GeolocationRequest
+                    if (Location == null)
                     {
-                        DesiredAccuracy = GeolocationAccuracy.Best,
-                        Timeout = TimeSpan.FromSeconds(30)
-                    });
+                   
+                        Location = await Geolocation.GetLocationAsync(new GeolocationRequest
+                        {
+                            DesiredAccuracy = GeolocationAccuracy.Best,
+                            Timeout = TimeSpan.FromSeconds(30)
+                        });
                     
-                }
+                    }
 
-                var placemarks = await Geocoding.GetPlacemarksAsync(Location.Latitude, Location.Longitude);
-                var placemark = placemarks?.FirstOrDefault();
+                    var placemarks = await Geocoding.GetPlacemarksAsync(Location.Latitude, Location.Longitude);
+                    var placemark = placemarks?.FirstOrDefault();
 
-                if (placemark!= null)
-                {
-                    txtAddress.Text = placemark.AdminArea;
-                    txtCountry.Text = placemark.CountryName;
-                    txtLocality.Text = placemark.Locality;
-                    txtPostalCode.Text = placemark.PostalCode;
-                }
+                    if (placemark!= null)
+                    {
+                        txtAddress.Text = placemark.AdminArea;
+                        txtCountry.Text = placemark.CountryName;
+                        txtLocality.Text = placemark.Locality;
+                        txtPostalCode.Text = placemark.PostalCode;
+                    }
 
-                Currentlatitude = Location.Latitude.ToString();
-                Currentlongitude= Location.Longitude.ToString();
-                txtDate.Text = Currentlatitude + "," + Currentlongitude + "," + txtDate.Text;
+                    Currentlatitude = Location.Latitude.ToString();
+                    Currentlongitude= Location.Longitude.ToString();
+                    txtDate.Text = Currentlatitude + "," + Currentlongitude + "," + txtDate.Text;
               
+                }
+                catch (Exception e)
+                {
+                    DialogHelper.ShowDialogAlert("Message", "Something is Wrong. Try Again!", ContainerActivity);
+                }
             }
             BindMyAttendance();
         }
@@ -184,14 +191,17 @@ namespace VallaVik.Fragments
             return status;
         }
 
-        private void BtnSubmit_Click(object sender, EventArgs e)
+        private async void BtnSubmit_Click(object sender, EventArgs e)
         {
             decimal currentlatitude = Convert.ToDecimal(Currentlatitude);
             decimal currentlongitude = Convert.ToDecimal(Currentlongitude);
 
             if (MaxLatitude >=currentlatitude && MinLatitude <=currentlatitude && MaxLongitude >= currentlongitude && MinLongitude <=currentlongitude)
             {
-                SaveAttendance();
+                if (!await SaveAttendance())
+                {
+                    return;
+                }
                 if (btnSubmit.Text== "Check In")
                 {
                     btnSubmit.Text = "Check Out";
@@ -213,7 +223,7 @@ namespace VallaVik.Fragments
            
         }
 
-        private async void SaveAttendance()
+        private async Task<bool> SaveAttendance()
         {
             try
             {
@@ -241,9 +251,10 @@ namespace VallaVik.Fragments
                 }
                 else
                 {
-                    DialogHelper.ShowDialogAlert("Success", "Under Working.......", ContainerActivity);
+                    DialogHelper.ShowDialogAlert("Message", "Something is Wrong. Try Again!", ContainerActivity);
 
                 }
+                return response != null;
 
 
             }
@@ -251,6 +262,7 @@ namespace VallaVik.Fragments
             {
 
                 DialogHelper.ShowDialogAlert("Message", e.Message, ContainerActivity);
+                return false;
             }
         }
 

@@ -69,6 +69,8 @@ namespace VallaVik.Tests
         {
             LogInEmployee("EMP002", "pass123");
             // Mitali's subjects were held 5 times in the seed; Arup took one of her Chemistry classes 3 days ago.
+            // A Physics class she took two years ago lies outside the range shown (a year ago to today).
+            Api.Data.Attendance.Add(new CollegeApi.Entities.ClassRecord { StudentId = 1, Date = DateTime.Today.AddYears(-2), Period = 1, SubjectId = 1, Paper = 11, SectionId = 1, TeacherId = 2, IsPresent = true });
             var all = Run("tap lin_factultryClassReport", "tap search");
             Assert.Contains("Taken Class : 4", all);
             Assert.Contains("Total Percentage : 80", all);

@@ -38,7 +38,19 @@ namespace VallaVik.Tests
         public void E3_StaffChecksInAndOutOnCampus()
         {
             LogInEmployee("EMP003", "pass123");
+            // No location yet: the screen opens and check-in is refused.
+            Assert.Contains("Please submit your attendance in college", Run("tap lin_myattendance", "button OK", "tap btnSubmit"));
+            Run("button OK", "back");
             Assert.Contains("Please submit your attendance in college", Run("location 22.60 88.40", "tap lin_myattendance", "tap btnSubmit"));
+            Run("button OK", "back");
+            // A save that fails leaves the button as it was.
+            var punches = Api.Data.Punches;
+            Run("location 22.57 88.36", "tap lin_myattendance");
+            Api.Data.Punches = null;
+            var failed = Run("tap btnSubmit");
+            Api.Data.Punches = punches;
+            Assert.Contains("btnSubmit Button \"Check In\"", failed);
+            Assert.Contains("Something is Wrong. Try Again!", failed);
             Run("button OK", "back");
             var s = CheckInAndOut();
             Assert.Contains("btnSubmit Button \"Already Submited\" disabled", s);

@@ -53,7 +53,7 @@ namespace VallaVik.Tests
         {
             LogInEmployee("EMP003", "pass123");
             Assert.Contains("url https://portal.example/erp/Employee/EmployeeVCard.aspx?EmployeeID=3", Run("tap lin_VCard"));
-            Assert.Contains("share: image/png http://share.example/BanarImage/pic5.png", Run("tap fab_share"));
+            Assert.Contains("share: text/plain V-Card \nhttp://share.example/BanarImage/pic5.png", Run("tap fab_share"));
         }
 
         [Fact]
