@@ -32,11 +32,11 @@ namespace VallaVik.Fragments
 		{
 			try
 			{
-				// A null result shows "No Data Found". Any exception, including one from a list
-				// with no first entry, shows the generic message instead.
+				// A null or empty result shows "No Data Found". Any exception shows the generic
+				// message instead.
 				ListTarget = await new EmployeeHttpService().GetAsycActivities();
 
-				if (ListTarget != null)
+				if (ListTarget != null && ListTarget.Count > 0)
 				{
 					// The HTML is parsed into a Spanned, which is set as Spannable so that markup
 					// such as links and styling is kept.

@@ -50,6 +50,7 @@ namespace VallaVik.Fragments
         string sessionid;
         string semid;
         string SubTypeId;
+        string SubjectTypeName;
         string subjectName;
         string subjectId;
         string SemNo;
@@ -109,6 +110,8 @@ namespace VallaVik.Fragments
             textFromDate.Text = textFromDate.Text.Replace("-", "/");
             textToDate.Text= DateTime.Now.ToString("MM/dd/yyyy");
             textToDate.Text = textToDate.Text.Replace("-", "/");
+            _selectedFromDate = DateTime.Today.AddYears(-1);
+            _selectedToDate = DateTime.Today;
             // BindSession and BindProgramme are async void and are not awaited. The later spinner
             // setup runs before their data arrives, and their exceptions are caught inside them.
             BindSession();
@@ -186,9 +189,8 @@ namespace VallaVik.Fragments
                 intent.PutExtra("semid", atsummary.SemNo);
                 intent.PutExtra("SubTypeId", atsummary.SubjectType);
                 intent.PutExtra("subjectId", atsummary.SubjectId);
-                // The dates travel as strings in the current culture's DateTime format. They stay
-                // DateTime.MinValue until the user picks a date in each dialog, because the texts
-                // filled in at start-up are not copied into these fields.
+                // The dates travel as strings in the current culture's DateTime format. They hold
+                // the default range shown on screen until the user picks a date in each dialog.
                 intent.PutExtra("ToDate",Convert.ToString(atsummary.ToDate));
                 intent.PutExtra("FromDate",Convert.ToString(atsummary.FromDate));                
                 StartActivity(intent);
@@ -229,10 +231,15 @@ namespace VallaVik.Fragments
                     ContainerActivity.ProgressDialog.Hide();
 
                 }
+                else
+                {
+                    DialogHelper.ShowDialogAlert("Message", "Something is wrong!", ContainerActivity);
+                }
             }
             catch (Exception ex)
             {
                 ContainerActivity.ProgressDialog.Hide();
+                DialogHelper.ShowDialogAlert("Message", "Something is wrong!", ContainerActivity);
 
             }
             finally
@@ -331,7 +338,7 @@ namespace VallaVik.Fragments
             // programmeCode is only "SELECT" if the server list contains such an entry. The
             // variable just starts out with that value.
             programmeCode = Convert.ToString(programmes[e.Position].ProgrammeCode);
-            var programmeid = Convert.ToInt32(programmes[e.Position].ProgrammeId);
+            ProgrammeId = Convert.ToString(programmes[e.Position].ProgrammeId);
             if (programmeCode != "SELECT")
             {
                 BindYear(programmeCode);
@@ -509,11 +516,7 @@ namespace VallaVik.Fragments
         {
             Spinner spinner = (Spinner)sender;
             SubTypeId = subjectTypes[e.Position].SubjectTypeId;
-            // This overwrites the id with the display name. From here on SubTypeId holds
-            // "Honours", "General", "Compulsory" or "SELECT", and that value goes to the subject
-            // query and the report. So the != "0" test below is always true, even for the
-            // placeholder.
-            SubTypeId = subjectTypes[e.Position].SubjectTypeName;
+            SubjectTypeName = subjectTypes[e.Position].SubjectTypeName;
             if (SubTypeId != "0")
             {
             // The progress dialog shown here is hidden by BindSubject on every path.

@@ -26,10 +26,12 @@ namespace VallaVik.Fragments
 
 			var view = inflater.Inflate(Resource.Layout.fragment_forgotpassword, container, false);
 			btnSubmit = (Button)view.FindViewById(Resource.Id.btndosubmit);
+			radio_Email = (RadioButton)view.FindViewById(Resource.Id.radio_Email);
+			radio_SMS = (RadioButton)view.FindViewById(Resource.Id.radio_SMS);
 			btnSubmit.Click += delegate
 			{
 
-				if (radio_SMS.Checked = false)
+				if (radio_Email.Checked == false && radio_SMS.Checked == false)
 				{
 					DialogHelper.ShowDialogAlert("Error", "Please Select a Verification Method", LoginContainer);
 

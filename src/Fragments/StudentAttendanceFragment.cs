@@ -646,16 +646,14 @@ namespace VallaVik.Fragments
             try
             {
                 paperlist = await new EmployeeHttpService().GetPapernAsync(semNum, Convert.ToInt32(sessionid), intPrgId, Convert.ToInt32(yrId), subtype);
-                // This line runs before the null check below, so a null list throws here, and the
-                // catch block only hides the dialog.
-                var values = paperlist.Select(x => x.Paper).ToArray();
+                var values = paperlist?.Select(x => x.Paper).ToArray();
                 if (paperlist != null)
                 {
                     // For PASS and COMP the handler is added inside that branch and again after
                     // it, so those paper spinners get two handlers per load.
                     if (Convert.ToInt32(sessionid) >= 10)
                     {
-                        if (SubTypeId.Equals("PASS") || SubTypeId.Equals("COMP"))
+                        if (SubTypeId == "PASS" || SubTypeId == "COMP")
                         {
                             paperlist.Insert(0, new PaperModel { PaperId = 0, Paper = "SELECT", Semester = "" });
                             var papers = paperlist.Select(x => x.Paper).ToArray();
@@ -682,6 +680,7 @@ namespace VallaVik.Fragments
                 }
                 else
                 {
+                    paperlist = new List<PaperModel>();
                     paperlist.Insert(0, new PaperModel { PaperId = 0, Paper = "SELECT" });
                     var papers = paperlist.Select(x => x.Paper).ToArray();
                     spnPaper.Adapter = new ArrayAdapter<string>(ContainerActivity, Android.Resource.Layout.SimpleListItem1, papers);

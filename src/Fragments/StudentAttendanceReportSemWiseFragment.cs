@@ -96,6 +96,7 @@ namespace VallaVik.Fragments
                 {
                     ContainerActivity.ProgressDialog.Hide();
 
+                    semobj.semList = new List<SemesterMaster>();
                     semobj.semList.Insert(0, new SemesterMaster()
                     {
                         SemesterId = 0,
@@ -159,7 +160,7 @@ namespace VallaVik.Fragments
             {
                 lin_attendancelist.Visibility = ViewStates.Gone;
                 ContainerActivity.ProgressDialog.Hide();
-                
+                DialogHelper.ShowDialogAlert("Message", "Something is Wrong. Try Again!", ContainerActivity);
             }
             finally
             {
