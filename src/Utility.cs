@@ -1,3 +1,6 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
 using Android.Widget;
 
 namespace VallaVik
@@ -9,6 +12,18 @@ namespace VallaVik
         /// </summary>
         public static void setListViewHeightBasedOnChildren(ListView listView)
         {
+        }
+
+        /// <summary>
+        /// SHA-256 of the UTF-8 text as lowercase hex; the login keeps this in place of the password.
+        /// </summary>
+        public static string HashPassword(string password)
+        {
+            using (SHA256 sha = SHA256.Create())
+            {
+                byte[] hash = sha.ComputeHash(Encoding.UTF8.GetBytes(password));
+                return BitConverter.ToString(hash).Replace("-", "").ToLower();
+            }
         }
     }
 }

@@ -56,7 +56,7 @@ namespace VallaVik.Activities
             btn_DownloadSlip = FindViewById<Button>(Resource.Id.btn_DownloadSlip);
             btn_Downloadpaymentslip = FindViewById<Button>(Resource.Id.btn_Downloadpaymentslip);
             // Handlers are wired after the load starts, but the load awaits, so a tap can come
-            // before ListTarget is filled.
+            // before ListTarget is filled; it then says no record was found.
             LoadFees();
             btn_DownloadSlip.Click += Btn_DownloadSlip_Click;
             btn_Downloadpaymentslip.Click += Btn_Downloadpaymentslip_Click;
@@ -64,8 +64,12 @@ namespace VallaVik.Activities
 
         private void Btn_Downloadpaymentslip_Click(object sender, EventArgs e)
         {
-            // Uses the application id of the first fee line; an empty list throws
-            // ArgumentOutOfRangeException here, outside the try.
+            if (ListTarget.Count == 0)
+            {
+                DialogHelper.ShowDialogAlert("Message", "No Fees Record Found", this);
+                return;
+            }
+            // Uses the application id of the first fee line.
             var appnum = ListTarget[0].ApplicationId;
             try
             {
@@ -82,6 +86,11 @@ namespace VallaVik.Activities
        
         private void Btn_DownloadSlip_Click(object sender, EventArgs e)
         {
+            if (ListTarget.Count == 0)
+            {
+                DialogHelper.ShowDialogAlert("Message", "No Fees Record Found", this);
+                return;
+            }
             var appnum = ListTarget[0].ApplicationId;
             try
             {
@@ -108,7 +117,7 @@ namespace VallaVik.Activities
 
                 ListTarget = await new StudentHttpService().GetAddMissionFeeslistAsync(stuid, sessid, proid);
                 // Only null hides the buttons; an empty list still shows them, and a tap then
-                // fails on index 0.
+                // says no record was found.
                 if (ListTarget != null)
                 {
                         _progressDialog.Hide();

@@ -288,10 +288,15 @@ namespace VallaVik.Activities
                     ProgressDialog.Hide();
 
                 }
+                else
+                {
+                    DialogHelper.ShowDialogAlert("Message", "Something is Wrong. Try Again!", this);
+                }
 
             }
             catch (Exception ex)
             {
+                DialogHelper.ShowDialogAlert("Message", "Something is Wrong. Try Again!", this);
                 ProgressDialog.Hide();
             }
             finally

@@ -85,7 +85,7 @@ namespace VallaVik.Activities
 
             // Every value goes through EncodeQueryValue, so spaces, "&" and "=" in names cannot
             // break the query string. Remark is always sent empty.
-            string URL = "http://uat.school-portal.example/GenerateQRCode.aspx?TeacherId_FK=" + EncodeQueryValue(TeacherId_FK) + "&SessionId=" + EncodeQueryValue(SessionId) + "&YearId=" + EncodeQueryValue(YearId) + "&SemNo=" + EncodeQueryValue(SemNo) + "&SubjectType=" + EncodeQueryValue(SubjectType) + "&SubjectId=" + EncodeQueryValue(SubjectId) + "&SectionId=" + EncodeQueryValue(SectionId) + "&Paper=" + EncodeQueryValue(Paper) + "&Period=" + EncodeQueryValue(Period) + "&EMPCode=" + EncodeQueryValue(EMPCode) + "&Date=" + EncodeQueryValue(Date) + "&Remark=&TeacharName=" + EncodeQueryValue(TeacharName) + "&SubjectName=" + EncodeQueryValue(SubjectName) + "&PaperName=" + EncodeQueryValue(PaperName) + "&Timestamp="+ EncodeQueryValue(timestamp) + "";
+            string URL = "https://uat.school-portal.example/GenerateQRCode.aspx?TeacherId_FK=" + EncodeQueryValue(TeacherId_FK) + "&SessionId=" + EncodeQueryValue(SessionId) + "&YearId=" + EncodeQueryValue(YearId) + "&SemNo=" + EncodeQueryValue(SemNo) + "&SubjectType=" + EncodeQueryValue(SubjectType) + "&SubjectId=" + EncodeQueryValue(SubjectId) + "&SectionId=" + EncodeQueryValue(SectionId) + "&Paper=" + EncodeQueryValue(Paper) + "&Period=" + EncodeQueryValue(Period) + "&EMPCode=" + EncodeQueryValue(EMPCode) + "&Date=" + EncodeQueryValue(Date) + "&Remark=&TeacharName=" + EncodeQueryValue(TeacharName) + "&SubjectName=" + EncodeQueryValue(SubjectName) + "&PaperName=" + EncodeQueryValue(PaperName) + "&Timestamp="+ EncodeQueryValue(timestamp) + "";
             webView.LoadUrl(URL);
         }
 

@@ -97,7 +97,7 @@ namespace VallaVik.Activities
                 if (result != null)
                 {
                     // Only this exact server text counts as success and leads back to login; any
-                    // other non-null reply leaves the progress dialog showing with no message.
+                    // other non-null reply is shown as an error.
                     if (result == "Password has been updated")
                     {
                         _progressDialog.Hide();
@@ -107,6 +107,11 @@ namespace VallaVik.Activities
                             i.AddFlags(ActivityFlags.NewTask);
                             this.StartActivity(i);
                         });
+                    }
+                    else
+                    {
+                        _progressDialog.Hide();
+                        DialogHelper.ShowDialogAlert("Error", result, this);
                     }
                 }
                 else

@@ -101,7 +101,8 @@ namespace VallaVik.Activities
 
         /// <summary>
         /// Passes the current selection on to the feedback screen and closes this one. TeacherName
-        /// and TeacherType are only set after a successful search.
+        /// and TeacherType are only set after a successful search; changing the teacher or the
+        /// feedback hides Proceed until the next search.
         /// </summary>
         private void Btn_Proceed_Click(object sender, EventArgs e)
         {
@@ -190,6 +191,7 @@ namespace VallaVik.Activities
 
         private void SpnTeacher_Click(object sender, EventArgs e)
         {
+            lin_feedbackstatus.Visibility = ViewStates.Gone;
             BindTeacher();
         }
 
@@ -300,7 +302,9 @@ namespace VallaVik.Activities
                 }
                 else
                 {
+                    feedback = new List<ADMFeedbacMaster>();
                     feedback.Insert(0, new ADMFeedbacMaster() { StudentFeedbackMasterId = 0, FeedbackMasterName = "SELECT" });
+                    spnFeedback.Adapter = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleListItem1, new[] { "SELECT" });
                     _ProgressDialog.Hide();
                 }
             }
@@ -314,6 +318,7 @@ namespace VallaVik.Activities
         private void spnFeedback_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
         {
             var spinner = (Spinner)sender;
+            lin_feedbackstatus.Visibility = ViewStates.Gone;
             if (feedback != null)
             {
                 StudentFeedbackMasterId = Convert.ToInt32(feedback[e.Position].StudentFeedbackMasterId);

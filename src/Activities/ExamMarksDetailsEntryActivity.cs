@@ -211,22 +211,22 @@ namespace VallaVik.Activities
                     examMarksDetails.Paper = paperNumber;
 
                     examMarksDetails.MCQAQuesTypeIdFK = Convert.ToInt32(MCQA_QuesTypeId_FK);
-                    examMarksDetails.MCQAMO = Convert.ToDecimal(etMCQ.Text);
+                    examMarksDetails.MCQAMO = etMCQ.Text == "" ? 0 : Convert.ToDecimal(etMCQ.Text);
 
                     examMarksDetails.DescriptiveBQuesTypeIdFK = Convert.ToInt32(DescriptiveB_QuesTypeId_FK);
-                    examMarksDetails.DescriptiveBMO = Convert.ToDecimal(etDescB.Text);
+                    examMarksDetails.DescriptiveBMO = etDescB.Text == "" ? 0 : Convert.ToDecimal(etDescB.Text);
 
                     examMarksDetails.DescriptiveDQuesTypeIdFK = Convert.ToInt32(DescriptiveD_QuesTypeId_FK);
-                    examMarksDetails.DescriptiveDMO = Convert.ToDecimal(etDescD.Text);
+                    examMarksDetails.DescriptiveDMO = etDescD.Text == "" ? 0 : Convert.ToDecimal(etDescD.Text);
 
                     examMarksDetails.DescriptiveCQuesTypeIdFK = Convert.ToInt32(DescriptiveC_QuesTypeId_FK);
-                    examMarksDetails.DescriptiveCMO = Convert.ToDecimal(etDescC.Text);
+                    examMarksDetails.DescriptiveCMO = etDescC.Text == "" ? 0 : Convert.ToDecimal(etDescC.Text);
 
                     examMarksDetails.PracticalQuesTypeIdFK = Convert.ToInt32(Practical_QuesTypeId_FK);
-                    examMarksDetails.PracticalMO = Convert.ToDecimal(etPractical.Text);
+                    examMarksDetails.PracticalMO = etPractical.Text == "" ? 0 : Convert.ToDecimal(etPractical.Text);
 
                     examMarksDetails.CompulsaryQuesTypeIdFK = Convert.ToInt32(Compulsary_QuesTypeId_FK);
-                    examMarksDetails.CompulsaryMO = Convert.ToDecimal(etComp.Text);
+                    examMarksDetails.CompulsaryMO = etComp.Text == "" ? 0 : Convert.ToDecimal(etComp.Text);
 
                     try
                     {

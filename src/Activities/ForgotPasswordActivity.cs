@@ -73,7 +73,10 @@ namespace VallaVik.Activities
                         intent.PutExtra("UserId", UserId);
                         StartActivity(intent);
                     }
-                    
+                    else
+                    {
+                        DialogHelper.ShowDialogAlert("Message", "Wrong OTP. Please try again!", this);
+                    }
                 }
                 else
                 {

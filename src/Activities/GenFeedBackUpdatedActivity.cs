@@ -83,16 +83,18 @@ namespace VallaVik.Activities
         }
 
         /// <summary>
-        /// The text box is copied into the current item and the item is marked answered before
-        /// validation; on a failed check it stays answered.
+        /// The text box is copied into the current item before validation; the item is marked
+        /// answered only once the check passes.
         /// </summary>
         private void BtnNext_Click(object sender, EventArgs e)
         {
+            if (ListTarget == null || ListTarget.Count == 0)
+            {
+                return;
+            }
             _ProgressDialog.Show();
 
             ListTarget[answerposition].FeedbackAnswer = etdescans.Text;
-
-            ListTarget[answerposition].answered = true;
 
             // Only free-text items have FeedbackAnswerId forced to 0 on selection, so this check
             // applies to them; rating answers skip it once a rating was picked.
@@ -107,6 +109,8 @@ namespace VallaVik.Activities
                     return;
                 }
             }
+            ListTarget[answerposition].answered = true;
+
             lin_questions.Visibility = ViewStates.Visible;
             // Rebuilding the dropdown drops the just-answered item; when none remain, the next
             // rebuild saves everything.
@@ -217,8 +221,8 @@ namespace VallaVik.Activities
                     string[] questionlist = data.Select(x => x.QuestionDescription).ToArray();
                     ArrayAdapter<string> adapterquestion = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleSpinnerItem, questionlist);
 
-                    // Each rebuild adds another handler, so after n rebuilds one selection runs
-                    // the handler n times.
+                    // Detached first so that each rebuild leaves exactly one handler.
+                    spnQuestion.ItemSelected -= spnQuestion_ItemSelected;
                     spnQuestion.ItemSelected += spnQuestion_ItemSelected;
 
                     adapterquestion.SetDropDownViewResource(Android.Resource.Layout.SimpleSpinnerDropDownItem);
@@ -315,6 +319,7 @@ namespace VallaVik.Activities
 
             txtquestion.Text = "Question " + position + " :- " + QuestionDescription;
             lin_questions.Visibility = ViewStates.Gone;
+            etdescans.Text = "";
 
             QuestionId = data[e.Position].FeedbackQuestionMasterId;
             FeedbackQuestionMasterId = data[e.Position].FeedbackQuestionMasterId;
@@ -358,6 +363,7 @@ namespace VallaVik.Activities
                         string[] ansarry = answers.Select(x => x.Answer).ToArray();
                         ArrayAdapter<string> adapteranswer = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleSpinnerItem, ansarry);
 
+                        spnanswer.ItemSelected -= spnAnswer_ItemSelected;
                         spnanswer.ItemSelected += spnAnswer_ItemSelected;
 
                         adapteranswer.SetDropDownViewResource(Android.Resource.Layout.SimpleSpinnerDropDownItem);
@@ -377,6 +383,7 @@ namespace VallaVik.Activities
 
                         ArrayAdapter<string> adapteranswer = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleSpinnerItem, ansarry);
 
+                        spnanswer.ItemSelected -= spnAnswer_ItemSelected;
                         spnanswer.ItemSelected += spnAnswer_ItemSelected;
 
                         adapteranswer.SetDropDownViewResource(Android.Resource.Layout.SimpleSpinnerDropDownItem);

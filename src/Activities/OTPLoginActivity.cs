@@ -109,6 +109,10 @@ namespace VallaVik.Activities
 
 
                 }
+                else
+                {
+                    DialogHelper.ShowDialogAlert("Message", "Wrong OTP. Please try again!", this);
+                }
             }
             else
             {
@@ -119,8 +123,8 @@ namespace VallaVik.Activities
         public void Storeinfo(string User, string Address, int CurrentYear, bool IsProfileUpdated, string Password, string ImageUrl, string ProgrammeId, string email, string MobileNo, string StudentId, string StudentName, string CourseName, int CourseId, string FirstSubjectName, string SecondSubjectName, string ThirdSubjectName, string CompulsorySubjectName, int SessionId, string StudentCode, int CurrentSemester, string RegistrationNo, string UniversityRollNo, int applicationid)
         {
             var PSREditor = this.GetSharedPreferences("Login", FileCreationMode.Private).Edit();
-            PSREditor.PutString("ImageUrl", ImageUrl.Trim());
-            PSREditor.PutString("Password", Password.Trim());
+            PSREditor.PutString("ImageUrl", ImageUrl?.Trim());
+            PSREditor.PutString("Password", Utility.HashPassword(Password.Trim()));
             PSREditor.PutString("User", User.Trim());
             PSREditor.PutString("CurrentYear", Convert.ToString(CurrentYear));
             PSREditor.PutBoolean("IsProfileUpdated", IsProfileUpdated);
@@ -132,10 +136,10 @@ namespace VallaVik.Activities
             PSREditor.PutString("Address", Address.Trim());
             PSREditor.PutString("StudentName", StudentName.Trim());
             PSREditor.PutString("CourseId", CourseId.ToString().Trim());
-            PSREditor.PutString("FirstSubjectName", FirstSubjectName.ToString().Trim());
-            PSREditor.PutString("SecondSubjectName", SecondSubjectName.ToString().Trim());
-            PSREditor.PutString("ThirdSubjectName", ThirdSubjectName.ToString().Trim());
-            PSREditor.PutString("CompulsorySubjectName", CompulsorySubjectName.ToString().Trim());
+            PSREditor.PutString("FirstSubjectName", FirstSubjectName?.ToString().Trim());
+            PSREditor.PutString("SecondSubjectName", SecondSubjectName?.ToString().Trim());
+            PSREditor.PutString("ThirdSubjectName", ThirdSubjectName?.ToString().Trim());
+            PSREditor.PutString("CompulsorySubjectName", CompulsorySubjectName?.ToString().Trim());
             PSREditor.PutInt("SessionId", SessionId);
             PSREditor.PutInt("CurrentSemester", CurrentSemester);
             PSREditor.PutInt("applicationid", applicationid);
@@ -151,14 +155,14 @@ namespace VallaVik.Activities
             PSREditor.PutString("BranchId", BranchId.ToString().Trim());
             PSREditor.PutString("DataFlow", DataFlow.ToString().Trim());
             PSREditor.PutString("EmployeeId", EmployeeId.ToString().Trim());
-            PSREditor.PutString("Password", Password.Trim());
+            PSREditor.PutString("Password", Utility.HashPassword(Password.Trim()));
             PSREditor.PutString("User", User.Trim());
             PSREditor.PutString("FinYrID", FinYrID.Trim());
             PSREditor.PutString("EmpRole", EmpRole.Trim());
             PSREditor.PutString("SesFromDate", SesFromDate.Trim());
             PSREditor.PutString("SesToDate", SesToDate.Trim());
             PSREditor.PutString("FirstName", FirstName.Trim());
-            PSREditor.PutString("MiddleName", MiddleName.Trim());
+            PSREditor.PutString("MiddleName", MiddleName?.Trim());
             PSREditor.PutString("LastName", LastName.Trim());
             PSREditor.PutString("EmpCode", EmpCode.Trim());
             PSREditor.PutString("Designation", Designation.Trim());

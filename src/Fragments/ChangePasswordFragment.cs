@@ -55,7 +55,7 @@ namespace VallaVik.Fragments
 
         private async void BtnSubmit_Click(object sender, EventArgs e)
         {
-            if (txtoldPwd.Text != Password)
+            if (Utility.HashPassword(txtoldPwd.Text) != Password)
             {
                 DialogHelper.ShowDialogAlert("Error", "Current Password Doesn't match, Try Again!", ContainerActivity);
                 return;
@@ -77,6 +77,11 @@ namespace VallaVik.Fragments
                     string _result = await loginHttpService.ChangePasswordAsync(employee);
                     if (_result != null)
                     {
+                        if (_result.StartsWith("Password has been changed"))
+                        {
+                            Password = Utility.HashPassword(employee.Password.Trim());
+                            SR.Edit().PutString("Password", Password).Commit();
+                        }
                         DialogHelper.ShowDialogAlert("Message", "" + _result, ContainerActivity);
                         ContainerActivity.ProgressDialog.Hide();
                     }

@@ -26,9 +26,17 @@ namespace VallaVik.Tests
             screen = LogInEmployee("EMP002", "pass123");
             Assert.Contains("tvUserName TextView \"Mitali  Banerjee\"", screen);
             Assert.Equal("EMP002", Phone.Preferences["EmployeeLogin"]["EmpCode"]);
+            Assert.NotEqual("pass123", Phone.Preferences["EmployeeLogin"]["Password"]);
             Run("menu nav_LogOut");
             screen = LogInStudent("UG2401", "pass123");
             Assert.Contains("txtName TextView \"Ananya Sen\"", screen);
+            Assert.NotEqual("pass123", Phone.Preferences["Login"]["Password"]);
+            Run("menu nav_LogOut");
+            Api.Data.FindStudent("BCA2301").ImageUrl = null;
+            Assert.Contains("txtName TextView \"Rahul Das\"", LogInStudent("BCA2301", "pass123"));
+            Run("menu nav_LogOut");
+            Api.Data.FindStaff("EMP001").MiddleName = null;
+            Assert.Contains("tvemail TextView \"EMP001\"", LogInEmployee("EMP001", "pass123"));
         }
 
         [Fact]
@@ -45,6 +53,10 @@ namespace VallaVik.Tests
             Assert.Contains("Wrong Credentials", LogInEmployee("EMP003", "pass123"));
             Run("button OK");
             Assert.Contains("tvemail TextView \"EMP003\"", LogInEmployee("EMP003", "new123"));
+            Run("menu nav_Change_Password", "type txtoldPwd new123", "type txtNewPwd new456", "type txtConpwd new456", "tap btnSubmit");
+            screen = Run("button OK", "type txtoldPwd new456", "type txtNewPwd new789", "type txtConpwd new789", "tap btnSubmit");
+            Assert.Contains("Password has been changed successfully", screen);
+            Assert.Equal("new789", Api.Data.FindStaff("EMP003").Password);
         }
 
         [Fact]

@@ -36,7 +36,7 @@ namespace VallaVik.Tests
             OpenPhysicsClass();
             var screen = Run("tap btnShowQRCode");
             Assert.Contains("Paper Name :PHY-H1 Mechanics", screen);
-            Assert.Contains($"GenerateQRCode.aspx?TeacherId_FK=2&SessionId=16&YearId=1&SemNo=1&SubjectType=HONS&SubjectId=1&SectionId=1&Paper=11&Period=3&EMPCode=EMP002&Date={DateTime.Today:yyyy-MM-dd}&", screen);
+            Assert.Contains($"https://uat.school-portal.example/GenerateQRCode.aspx?TeacherId_FK=2&SessionId=16&YearId=1&SemNo=1&SubjectType=HONS&SubjectId=1&SectionId=1&Paper=11&Period=3&EMPCode=EMP002&Date={DateTime.Today:yyyy-MM-dd}&", screen);
             Assert.Contains($"&SubjectName=Physics&PaperName=PHY-H1%20Mechanics&Timestamp={DateTime.Today:yyyy-MM-dd}%20", screen);
         }
 

@@ -75,6 +75,8 @@ namespace VallaVik.Tests
             var done = Run("button OK", "pick spinnerFeedback Peer Feedback 2024-25", "tap spinnerTeacher", "tap listview[1]", "tap button1");
             Assert.Contains("edit_Status EditText \"Completed\"", done);
             Assert.DoesNotContain("button10", done);
+            Assert.Contains("button10", Run("tap spinnerTeacher", "tap listview[2]", "tap button1"));
+            Assert.DoesNotContain("button10", Run("tap spinnerTeacher", "tap listview[1]"));
         }
 
         [Fact]

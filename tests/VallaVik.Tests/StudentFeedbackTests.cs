@@ -43,6 +43,13 @@ namespace VallaVik.Tests
             Assert.Equal(new[] { 2, 1, 0 }, answers.Select(a => a.AnswerId));
             Assert.Equal("More lab hours", answers[2].Answer);
             Assert.True(Api.Data.Registrations.Single(r => r.StudentFeedbackRegistrationId == 12).Completed);
+            Api.Data.GeneralAnswers.Clear();
+            Api.Data.Registrations.Single(r => r.StudentFeedbackRegistrationId == 12).Completed = false;
+            Run("button OK", "tap linFeedBack", "tap listFeedback[1]", "pick spnQuestion 2", "tap btnNext", "button OK", "pick spnQuestion 0");
+            Assert.Contains("Question Remaing : 2", Run("tap btnNext"));
+            Run("pick spnQuestion 1", "type etdescans Longer library hours", "tap btnNext", "tap btnNext");
+            answers = Api.Data.GeneralAnswers.Where(a => a.RegistrationId == 12).OrderBy(a => a.QuestionId).ToList();
+            Assert.Equal(new[] { "", "", "Longer library hours" }, answers.Select(a => a.Answer));
         }
 
         [Fact]
