@@ -513,7 +513,8 @@ namespace VallaVik.Fragments
         private void spnSubject_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
         {
             Spinner spinner = (Spinner)sender;
-            if (subjects != null)
+            // A newer subject load may have cleared the list before this selection arrives.
+            if (subjects != null && e.Position < subjects.Count)
             {
                 subjectId = Convert.ToString(subjects[e.Position].SubjectId);
                 subjectName = Convert.ToString(subjects[e.Position].SubjectName);
