@@ -129,7 +129,7 @@ namespace VallaVik.Adapter
 
         public AttendanceReportSeenFacultyAdapterViewHolder(View rowItemView, Action<AttendanceReportSeenFacultyAdapterViewHolder, int> listener) : base(rowItemView)
         {
-            _itemView = (View)rowItemView;
+            _itemView = rowItemView;
             // Position is read when the click happens, not when the holder is created, so it
             // follows the row after rebinding.
             _itemView.Click += (sender, e) => listener(this, base.Position);

@@ -76,7 +76,7 @@ namespace VallaVik.Adapter
         public DownloadListAdapterViewHolder(View rowItemView, Action<DownloadListAdapterViewHolder, int> listener)
             : base(rowItemView)
         {
-            _itemView = (View)rowItemView;
+            _itemView = rowItemView;
             layoutSVAHeader = _itemView.FindViewById<LinearLayout>(Resource.Id.layoutStuRightAttend);
             // The listener reads the position when the tap happens and indexes _rowItems with it.
             _itemView.Click += (sender, e) => listener(this, base.Position);

@@ -97,7 +97,7 @@ namespace VallaVik.Adapter
         public EmployeeListAdapterViewHolder(View rowItemView, Action<EmployeeListAdapterViewHolder, int> listener)
             : base(rowItemView)
         {
-            _itemView = (View)rowItemView;
+            _itemView = rowItemView;
             _itemView.Click += (sender, e) => listener(this, base.Position);
 
         }
