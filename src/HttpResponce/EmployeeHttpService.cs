@@ -141,7 +141,7 @@ namespace VallaVik.HttpResponce
                 // This already throws for any non-2xx status. The explicit 200 test after it also
                 // rejects other 2xx codes such as 201 or 204.
                 response.EnsureSuccessStatusCode();
-                if ((int)response.StatusCode != 200)
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     throw new Exception();
                 // The body must be a bare JSON number, for example 15. A JSON object here makes
                 // deserialization throw, and the method returns 0.
@@ -179,7 +179,7 @@ namespace VallaVik.HttpResponce
 
                 var response = await PostAsync("Employee/StudentAttendanceReport", jsonString);
                 response.EnsureSuccessStatusCode();
-                if ((int)response.StatusCode != 200)
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     throw new Exception();
                 return JsonConvert.DeserializeObject<List<StudentAttendanceListModel>>(await response.Content.ReadAsStringAsync());
             }
@@ -230,7 +230,7 @@ namespace VallaVik.HttpResponce
 
                 var response = await PostAsync("Employee/AppStudentAttendance_FacultyWiseClassReport", jsonString);
                 response.EnsureSuccessStatusCode();
-                if ((int)response.StatusCode != 200)
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     throw new Exception();
                 return JsonConvert.DeserializeObject<List<StudentAttendanceListModel>>(await response.Content.ReadAsStringAsync());
             }
@@ -518,7 +518,7 @@ namespace VallaVik.HttpResponce
 
                 var response = await PostAsync("Employee/BindStudent", jsonString);
                 response.EnsureSuccessStatusCode();
-                if ((int)response.StatusCode != 200)
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     throw new Exception();
                 return JsonConvert.DeserializeObject<List<StudentAttendanceListModel>>(await response.Content.ReadAsStringAsync());
             }
@@ -535,7 +535,7 @@ namespace VallaVik.HttpResponce
                 string jsonString = JsonConvert.SerializeObject(a);
                 var response = await PostAsync("Employee/SaveStudentAttendance", jsonString);
                 response.EnsureSuccessStatusCode();
-                if ((int)response.StatusCode != 200)
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     throw new Exception();
 
                 // The server must return a JSON string literal, for example "\"Saved\"". A bare
@@ -556,7 +556,7 @@ namespace VallaVik.HttpResponce
                 string jsonString = JsonConvert.SerializeObject(a);
                 var response = await PostAsync("Employee/SaveStudentAttendanceFromApp", jsonString);
                 response.EnsureSuccessStatusCode();
-                if ((int)response.StatusCode != 200)
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     throw new Exception();
                 return JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
             }
@@ -592,7 +592,7 @@ namespace VallaVik.HttpResponce
 
                 var response = await PostAsync("Employee/GetAllEmployeeList", jsonString);
                 response.EnsureSuccessStatusCode();
-                if ((int)response.StatusCode != 200)
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     throw new Exception();
                 return JsonConvert.DeserializeObject<List<EmployeeListModel>>(await response.Content.ReadAsStringAsync());
             }
@@ -683,7 +683,7 @@ namespace VallaVik.HttpResponce
                 string jsonString = JsonConvert.SerializeObject(a);
                 var response = await PostAsync("Employee/SaveLeaveApply", jsonString);
                 response.EnsureSuccessStatusCode();
-                if ((int)response.StatusCode != 200)
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     throw new Exception();
                 return JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
             }
@@ -700,7 +700,7 @@ namespace VallaVik.HttpResponce
                 string jsonString = JsonConvert.SerializeObject(a);
                 var response = await PostAsync("Employee/SaveEmployeeAttendance", jsonString);
                 response.EnsureSuccessStatusCode();
-                if ((int)response.StatusCode != 200)
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     throw new Exception();
                 return JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
             }
@@ -789,7 +789,7 @@ namespace VallaVik.HttpResponce
                 // approval is decided on the server side.
                 var response = await PostAsync("Employee/SaveManagerLeaveApprove", jsonString);
                 response.EnsureSuccessStatusCode();
-                if ((int)response.StatusCode != 200)
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     throw new Exception();
                 return JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
             }
