@@ -528,11 +528,11 @@ namespace VallaVik.HttpResponce
             }
         }
         //Save Attendance
-        public async Task<string> PostStudentAttendanceSubmitAsync(StudentAttendanceListModel a)
+        public async Task<string> PostStudentAttendanceSubmitAsync(StudentAttendanceListModel attendance)
         {
             try
             {
-                string jsonString = JsonConvert.SerializeObject(a);
+                string jsonString = JsonConvert.SerializeObject(attendance);
                 var response = await PostAsync("Employee/SaveStudentAttendance", jsonString);
                 response.EnsureSuccessStatusCode();
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -549,11 +549,11 @@ namespace VallaVik.HttpResponce
             }
         }
         //Save Attendance  App 
-        public async Task<string> PostStudentAttendanceAppSubmitAsync(StudentAttendanceListModel a)
+        public async Task<string> PostStudentAttendanceAppSubmitAsync(StudentAttendanceListModel attendance)
         {
             try
             {
-                string jsonString = JsonConvert.SerializeObject(a);
+                string jsonString = JsonConvert.SerializeObject(attendance);
                 var response = await PostAsync("Employee/SaveStudentAttendanceFromApp", jsonString);
                 response.EnsureSuccessStatusCode();
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -584,11 +584,11 @@ namespace VallaVik.HttpResponce
             }
         }
         //Employee List
-        public async Task<List<EmployeeListModel>> GetEmployeeListAsync(EmployeeListModel a)
+        public async Task<List<EmployeeListModel>> GetEmployeeListAsync(EmployeeListModel filter)
         {
             try
             {
-                string jsonString = JsonConvert.SerializeObject(a);
+                string jsonString = JsonConvert.SerializeObject(filter);
 
                 var response = await PostAsync("Employee/GetAllEmployeeList", jsonString);
                 response.EnsureSuccessStatusCode();
@@ -676,11 +676,11 @@ namespace VallaVik.HttpResponce
             }
         }
         //Save Leave
-        public async Task<string> SaveLeaveApplyAsync(Leave a)
+        public async Task<string> SaveLeaveApplyAsync(Leave leave)
         {
             try
             {
-                string jsonString = JsonConvert.SerializeObject(a);
+                string jsonString = JsonConvert.SerializeObject(leave);
                 var response = await PostAsync("Employee/SaveLeaveApply", jsonString);
                 response.EnsureSuccessStatusCode();
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -693,11 +693,11 @@ namespace VallaVik.HttpResponce
             }
         }
         //Save Employee Attendance
-        public async Task<string> SaveEmployeeAttendanceAsync(EmployeeAttendance a)
+        public async Task<string> SaveEmployeeAttendanceAsync(EmployeeAttendance attendance)
         {
             try
             {
-                string jsonString = JsonConvert.SerializeObject(a);
+                string jsonString = JsonConvert.SerializeObject(attendance);
                 var response = await PostAsync("Employee/SaveEmployeeAttendance", jsonString);
                 response.EnsureSuccessStatusCode();
                 if (response.StatusCode != System.Net.HttpStatusCode.OK)
@@ -780,11 +780,11 @@ namespace VallaVik.HttpResponce
             }
         }
         //Save Leave Director Approve
-        public async Task<string> SaveLeaveDirectorApproveAsync(Leave a)
+        public async Task<string> SaveLeaveDirectorApproveAsync(Leave leave)
         {
             try
             {
-                string jsonString = JsonConvert.SerializeObject(a);
+                string jsonString = JsonConvert.SerializeObject(leave);
                 // The Leave model is posted in full; which fields the server reads for the
                 // approval is decided on the server side.
                 var response = await PostAsync("Employee/SaveManagerLeaveApprove", jsonString);

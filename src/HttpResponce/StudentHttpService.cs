@@ -337,11 +337,11 @@ namespace VallaVik.HttpResponce
         /// <summary>
         /// Posts feedback as a Users object. Returns the server's message, or null on failure.
         /// </summary>
-        internal async Task<string> SaveFeedBackAsync(Users obj)
+        internal async Task<string> SaveFeedBackAsync(Users feedback)
         {
             try
             {
-                string json = JsonConvert.SerializeObject(obj);
+                string json = JsonConvert.SerializeObject(feedback);
 
                 var response = await PostAsync("StudentNew/FeedBackSave", json);
 
