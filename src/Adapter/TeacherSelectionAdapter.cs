@@ -70,22 +70,22 @@ namespace VallaVik.Adapter
         }
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
-            TeacherSelectionAdapterViewHolder home = (holder as TeacherSelectionAdapterViewHolder);
+            TeacherSelectionAdapterViewHolder vh = (holder as TeacherSelectionAdapterViewHolder);
             FeedbackTeachersModel item = _rowItems[position];
             // Only 1 (done) and 0 (pending) set the status. Any other value leaves the status text
             // and color as the row view already has them.
             if (item.CompletedFeedback == 1)
             {
-                home.tvfeedbackstatus.SetTextColor(Color.ParseColor("#05d631"));
-                home.tvfeedbackstatus.Text = "Done".ToString().ToUpper();
+                vh.tvfeedbackstatus.SetTextColor(Color.ParseColor("#05d631"));
+                vh.tvfeedbackstatus.Text = "Done".ToString().ToUpper();
             }
             else if (item.CompletedFeedback == 0)
             {
-                home.tvfeedbackstatus.SetTextColor(Color.ParseColor("#ff2406"));
-                home.tvfeedbackstatus.Text = "Pending".ToString().ToUpper();
+                vh.tvfeedbackstatus.SetTextColor(Color.ParseColor("#ff2406"));
+                vh.tvfeedbackstatus.Text = "Pending".ToString().ToUpper();
             }
             // A null TeacherName throws NullReferenceException while the row is bound.
-            home.tvteacherName.Text = item.TeacherName.ToString().ToUpper();
+            vh.tvteacherName.Text = item.TeacherName.ToString().ToUpper();
         }
     }
 
