@@ -57,9 +57,9 @@ namespace VallaVik.Adapter
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             DownloadListAdapterViewHolder vh = holder as DownloadListAdapterViewHolder;
-            DownloadManagerModel img = _rowItems[position];
+            DownloadManagerModel download = _rowItems[position];
             // Throws if DownloadTitle is null; the title is always shown in upper case.
-            vh.txttitel.Text = img.DownloadTitle.ToString().ToUpper();
+            vh.txttitel.Text = download.DownloadTitle.ToString().ToUpper();
             vh.txtsubtitle.Text = "Click To Print/Download PDF -->";
 
         }
