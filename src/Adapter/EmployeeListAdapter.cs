@@ -48,10 +48,10 @@ namespace VallaVik.Adapter
             vh.Employeelist.Click -= vh.RowClick;
             vh.RowClick = delegate 
             {
-                var activity2 = new Intent(_context, typeof(Activities.SingleEmployeeActivity));
-                activity2.AddFlags(ActivityFlags.NewTask);
-                activity2.PutExtra("EmployeeId", currentRow.EmployeeId);
-                _context.StartActivity(activity2);
+                var intent = new Intent(_context, typeof(Activities.SingleEmployeeActivity));
+                intent.AddFlags(ActivityFlags.NewTask);
+                intent.PutExtra("EmployeeId", currentRow.EmployeeId);
+                _context.StartActivity(intent);
             };
             vh.Employeelist.Click += vh.RowClick;
 
