@@ -56,15 +56,15 @@ namespace VallaVik.Adapter
             LinearLayout listItemLayout = convertView.FindViewById<LinearLayout>(Resource.Id.linearLayout1);
             TextView tvCreatedDateTime = convertView.FindViewById<TextView>(Resource.Id.CreatedDateTime);
             TextView tvtitle = convertView.FindViewById<TextView>(Resource.Id.Title);
-            TextView tvlName = convertView.FindViewById<TextView>(Resource.Id.NoticeDate);
-            TextView tvBody = convertView.FindViewById<TextView>(Resource.Id.NoticeNumber);
+            TextView tvNoticeDate = convertView.FindViewById<TextView>(Resource.Id.NoticeDate);
+            TextView tvNoticeNumber = convertView.FindViewById<TextView>(Resource.Id.NoticeNumber);
 
             //Populate the views with each value from Model lIst
             tvCreatedDateTime.Text = "Posted : " + item.PublishFromDate.ToString("dd-MM-yyyy");
             // ToString on NoticeTitle and NoticeNumber throws when either is null.
             tvtitle.Text = item.NoticeTitle.ToString();
-            tvlName.Text = "Notice Date : " + item.NoticeDate.ToString("dd-MM-yyyy");
-            tvBody.Text = item.NoticeNumber.ToString();
+            tvNoticeDate.Text = "Notice Date : " + item.NoticeDate.ToString("dd-MM-yyyy");
+            tvNoticeNumber.Text = item.NoticeNumber.ToString();
 
             // Rows are freshly inflated each time, so this handler is only added once per view,
             // and it captures this row's item.
