@@ -63,7 +63,7 @@ namespace VallaVik.Adapter
             }
             //Find the Views on on row
             LinearLayout listItemLayout = convertView.FindViewById<LinearLayout>(Resource.Id.linearLayout1);
-            TextView txtviewLessname = convertView.FindViewById<TextView>(Resource.Id.txtReturnDate);
+            TextView txtModifiedDate = convertView.FindViewById<TextView>(Resource.Id.txtReturnDate);
             TextView tvtitle = convertView.FindViewById<TextView>(Resource.Id.Title);
             TextView tvCreatedDateTime = convertView.FindViewById<TextView>(Resource.Id.CreatedDateTime);
             TextView tvBody = convertView.FindViewById<TextView>(Resource.Id.Body);
@@ -77,10 +77,10 @@ namespace VallaVik.Adapter
             {
                 // This view comes from a freshly inflated row, so the hidden state cannot carry
                 // over to a later row.
-                txtviewLessname.Visibility = ViewStates.Gone;
+                txtModifiedDate.Visibility = ViewStates.Gone;
             }
             else
-                txtviewLessname.Text = "Modify Date : " + item.ModifiedDate.ToString("dd-MM-yyyy");
+                txtModifiedDate.Text = "Modify Date : " + item.ModifiedDate.ToString("dd-MM-yyyy");
             // The body is stored as HTML, so it is converted to styled text here rather than shown
             // as raw markup.
             tvBody.SetText(Html.FromHtml(item.Activities_Body), TextView.BufferType.Spannable);
