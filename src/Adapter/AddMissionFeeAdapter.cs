@@ -62,7 +62,7 @@ namespace VallaVik.Adapter
             LinearLayout listItemLayout = convertView.FindViewById<LinearLayout>(Resource.Id.linearLayout1);
             TextView CourseName = convertView.FindViewById<TextView>(Resource.Id.txtViewLeaveType);
             TextView appNo = convertView.FindViewById<TextView>(Resource.Id.txtViewLeavefromDate);
-            TextView tvToDate = convertView.FindViewById<TextView>(Resource.Id.txtViewLeavetoDate);
+            TextView tvAdmissionDate = convertView.FindViewById<TextView>(Resource.Id.txtViewLeavetoDate);
             TextView paidamount = convertView.FindViewById<TextView>(Resource.Id.paid_id);
             //findviewbyid for button control addmoney
             Button addmissionbtn = convertView.FindViewById<Button>(Resource.Id.A_M_btn);
@@ -71,7 +71,7 @@ namespace VallaVik.Adapter
             CourseName.Text = item.CourseName.ToString();
             appNo.Text = "Application Code : " + item.ApplicationCode.ToString();
             // Uses the dd/MM/yyyy format with slashes, whereas the other lists use dashes.
-            tvToDate.Text = "Admission Date : " + item.AdmissionDate.ToString("dd/MM/yyyy");
+            tvAdmissionDate.Text = "Admission Date : " + item.AdmissionDate.ToString("dd/MM/yyyy");
             paidamount.Text = "Amount Paid : " + item.PaidAdmissionAmount.ToString();
 
          return convertView;
