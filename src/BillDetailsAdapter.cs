@@ -55,8 +55,8 @@ namespace VallaVik
             if (vh == null)
             {
                 vh = new BillDetailsAdapterViewHolder();
-                var cntxt = context.GetSystemService(Context.LayoutInflaterService);
-                convertView = cntxt.JavaCast<LayoutInflater>().Inflate(Resource.Layout.FeeDetails, null);
+                var inflater = context.GetSystemService(Context.LayoutInflaterService);
+                convertView = inflater.JavaCast<LayoutInflater>().Inflate(Resource.Layout.FeeDetails, null);
             }
             TextView FeeHead = convertView.FindViewById<TextView>(Resource.Id.FeeHead);
             TextView FeeAmount = convertView.FindViewById<TextView>(Resource.Id.FeeAmount);

@@ -49,8 +49,8 @@ namespace VallaVik
             if (vh == null)
             {
                 vh = new NoticeAdapterViewHolder();
-                var cntxt = context.GetSystemService(Context.LayoutInflaterService);
-                convertView = cntxt.JavaCast<LayoutInflater>().Inflate(Resource.Layout.StudentNoticeLayout, null);
+                var inflater = context.GetSystemService(Context.LayoutInflaterService);
+                convertView = inflater.JavaCast<LayoutInflater>().Inflate(Resource.Layout.StudentNoticeLayout, null);
             }
             // Status text must match exactly and is case-sensitive. "Paid" turns green, the three
             // unpaid spellings turn red, and any other text keeps the layout's own colour.
