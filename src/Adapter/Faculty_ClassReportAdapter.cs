@@ -70,21 +70,19 @@ namespace VallaVik.Adapter
             }
 
 
-            TextView StudentName = convertView.FindViewById<TextView>(Resource.Id.epmName);
-            TextView txtStudentCode = convertView.FindViewById<TextView>(Resource.Id.txtempCode);
+            TextView EmployeeName = convertView.FindViewById<TextView>(Resource.Id.epmName);
+            TextView txtEmployeeCode = convertView.FindViewById<TextView>(Resource.Id.txtempCode);
             TextView txtTotalClass = convertView.FindViewById<TextView>(Resource.Id.ctotalClass);
-            TextView txtTotalPresent = convertView.FindViewById<TextView>(Resource.Id.ctakenclass);
-            // Names do not follow the view ids: txtTakenClass shows the percentage and
-            // txtTotalPresent shows taken classes.
-            TextView txtTakenClass = convertView.FindViewById<TextView>(Resource.Id.ctotalpercentage);
+            TextView txtTakenClass = convertView.FindViewById<TextView>(Resource.Id.ctakenclass);
+            TextView txtTotalPercentage = convertView.FindViewById<TextView>(Resource.Id.ctotalpercentage);
 
             // Calling ToString on a null EmployeeName or EmpCode throws, so every row needs both
             // set.
-            StudentName.Text = item.EmployeeName.ToString();
-            txtStudentCode.Text = "Employee Code : " + item.EmpCode.ToString();
+            EmployeeName.Text = item.EmployeeName.ToString();
+            txtEmployeeCode.Text = "Employee Code : " + item.EmpCode.ToString();
             txtTotalClass.Text = "Total Class : " + item.FacTotalClass.ToString();
-            txtTotalPresent.Text = "Taken Class : " + item.TakenClass.ToString();
-            txtTakenClass.Text = "Total Percentage : " + item.Percentage.ToString();
+            txtTakenClass.Text = "Taken Class : " + item.TakenClass.ToString();
+            txtTotalPercentage.Text = "Total Percentage : " + item.Percentage.ToString();
 
 
             return convertView;
