@@ -75,7 +75,7 @@ namespace VallaVik.Adapter
             TextView txtStudentCode = convertView.FindViewById<TextView>(Resource.Id.txtempCode);
             TextView txtTotalClass = convertView.FindViewById<TextView>(Resource.Id.ctotalClass);
             TextView txtTotalPresent = convertView.FindViewById<TextView>(Resource.Id.ctotalpresent_fac);
-            TextView txtTakenClass = convertView.FindViewById<TextView>(Resource.Id.ctotalpercentage);
+            TextView txtTotalPercentage = convertView.FindViewById<TextView>(Resource.Id.ctotalpercentage);
 
             // StudentName and StudentCode must be non-null for every row, since ToString is called
             // on them.
@@ -83,7 +83,7 @@ namespace VallaVik.Adapter
             txtStudentCode.Text = "Student Code : " + item.StudentCode.ToString();
             txtTotalClass.Text = "Total Class : " + item.TotalClass.ToString();
             txtTotalPresent.Text = "Total Present : " + item.TotalPresent.ToString();
-            txtTakenClass.Text = "Total Percentage : " + item.TotalPercentage.ToString();
+            txtTotalPercentage.Text = "Total Percentage : " + item.TotalPercentage.ToString();
 
             return convertView;
         }
