@@ -255,14 +255,14 @@ namespace VallaVik
                 se = GetSharedPreferences("EmployeeLogin", FileCreationMode.Private);
                 LogoutUser();
 
-                ISharedPreferencesEditor editor33 = se.Edit();
+                ISharedPreferencesEditor employeeLoginEditor = se.Edit();
                 // Both login stores are wiped whatever the user kind. Commit writes synchronously,
                 // before the login screen opens.
-                editor33.Clear();
-                editor33.Commit();
-                ISharedPreferencesEditor editor22 = sp.Edit();
-                editor22.Clear();
-                editor22.Commit();
+                employeeLoginEditor.Clear();
+                employeeLoginEditor.Commit();
+                ISharedPreferencesEditor loginEditor = sp.Edit();
+                loginEditor.Clear();
+                loginEditor.Commit();
                 StartActivity(new Intent(this, typeof(Login2Activity)));
                 // Finish removes this screen, so Back from login does not return to it.
                 Finish();
