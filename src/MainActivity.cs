@@ -60,10 +60,10 @@ namespace VallaVik
             if (User == "Student")
             {
                 sp = Android.App.Application.Context.GetSharedPreferences("Login", FileCreationMode.Private);
-                string StudentId01 = sp.GetString("StudentId", "");
+                string StudentId = sp.GetString("StudentId", "");
                 // Convert.ToInt32 throws FormatException on the empty default, so a stored
                 // StudentId is required. The same holds for EmployeeId below.
-                UserId = System.Convert.ToInt32(StudentId01);
+                UserId = System.Convert.ToInt32(StudentId);
             }
             else
             {
