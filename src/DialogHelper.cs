@@ -29,8 +29,8 @@ namespace VallaVik
             {
                 if (navigate)
                 {
-                    Intent I = new Intent(CurrentActivity, NavigatetoActivity.GetType());
-                    CurrentActivity.StartActivity(I);
+                    Intent intent = new Intent(CurrentActivity, NavigatetoActivity.GetType());
+                    CurrentActivity.StartActivity(intent);
                 }
 
             });
