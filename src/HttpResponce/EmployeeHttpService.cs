@@ -141,7 +141,7 @@ namespace VallaVik.HttpResponce
                 // This already throws for any non-2xx status. The explicit 200 test after it also
                 // rejects other 2xx codes such as 201 or 204.
                 response.EnsureSuccessStatusCode();
-                if ((int)response.StatusCode != 200)
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     throw new Exception();
                 // The body must be a bare JSON number, for example 15. A JSON object here makes
                 // deserialization throw, and the method returns 0.
@@ -179,7 +179,7 @@ namespace VallaVik.HttpResponce
 
                 var response = await PostAsync("Employee/StudentAttendanceReport", jsonString);
                 response.EnsureSuccessStatusCode();
-                if ((int)response.StatusCode != 200)
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     throw new Exception();
                 return JsonConvert.DeserializeObject<List<StudentAttendanceListModel>>(await response.Content.ReadAsStringAsync());
             }
@@ -230,7 +230,7 @@ namespace VallaVik.HttpResponce
 
                 var response = await PostAsync("Employee/AppStudentAttendance_FacultyWiseClassReport", jsonString);
                 response.EnsureSuccessStatusCode();
-                if ((int)response.StatusCode != 200)
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     throw new Exception();
                 return JsonConvert.DeserializeObject<List<StudentAttendanceListModel>>(await response.Content.ReadAsStringAsync());
             }
@@ -518,7 +518,7 @@ namespace VallaVik.HttpResponce
 
                 var response = await PostAsync("Employee/BindStudent", jsonString);
                 response.EnsureSuccessStatusCode();
-                if ((int)response.StatusCode != 200)
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     throw new Exception();
                 return JsonConvert.DeserializeObject<List<StudentAttendanceListModel>>(await response.Content.ReadAsStringAsync());
             }
@@ -528,14 +528,14 @@ namespace VallaVik.HttpResponce
             }
         }
         //Save Attendance
-        public async Task<string> PostStudentAttendanceSubmitAsync(StudentAttendanceListModel a)
+        public async Task<string> PostStudentAttendanceSubmitAsync(StudentAttendanceListModel attendance)
         {
             try
             {
-                string jsonString = JsonConvert.SerializeObject(a);
+                string jsonString = JsonConvert.SerializeObject(attendance);
                 var response = await PostAsync("Employee/SaveStudentAttendance", jsonString);
                 response.EnsureSuccessStatusCode();
-                if ((int)response.StatusCode != 200)
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     throw new Exception();
 
                 // The server must return a JSON string literal, for example "\"Saved\"". A bare
@@ -549,14 +549,14 @@ namespace VallaVik.HttpResponce
             }
         }
         //Save Attendance  App 
-        public async Task<string> PostStudentAttendanceAppSubmitAsync(StudentAttendanceListModel a)
+        public async Task<string> PostStudentAttendanceAppSubmitAsync(StudentAttendanceListModel attendance)
         {
             try
             {
-                string jsonString = JsonConvert.SerializeObject(a);
+                string jsonString = JsonConvert.SerializeObject(attendance);
                 var response = await PostAsync("Employee/SaveStudentAttendanceFromApp", jsonString);
                 response.EnsureSuccessStatusCode();
-                if ((int)response.StatusCode != 200)
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     throw new Exception();
                 return JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
             }
@@ -584,15 +584,15 @@ namespace VallaVik.HttpResponce
             }
         }
         //Employee List
-        public async Task<List<EmployeeListModel>> GetEmployeeListAsync(EmployeeListModel a)
+        public async Task<List<EmployeeListModel>> GetEmployeeListAsync(EmployeeListModel filter)
         {
             try
             {
-                string jsonString = JsonConvert.SerializeObject(a);
+                string jsonString = JsonConvert.SerializeObject(filter);
 
                 var response = await PostAsync("Employee/GetAllEmployeeList", jsonString);
                 response.EnsureSuccessStatusCode();
-                if ((int)response.StatusCode != 200)
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     throw new Exception();
                 return JsonConvert.DeserializeObject<List<EmployeeListModel>>(await response.Content.ReadAsStringAsync());
             }
@@ -676,14 +676,14 @@ namespace VallaVik.HttpResponce
             }
         }
         //Save Leave
-        public async Task<string> SaveLeaveApplyAsync(Leave a)
+        public async Task<string> SaveLeaveApplyAsync(Leave leave)
         {
             try
             {
-                string jsonString = JsonConvert.SerializeObject(a);
+                string jsonString = JsonConvert.SerializeObject(leave);
                 var response = await PostAsync("Employee/SaveLeaveApply", jsonString);
                 response.EnsureSuccessStatusCode();
-                if ((int)response.StatusCode != 200)
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     throw new Exception();
                 return JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
             }
@@ -693,14 +693,14 @@ namespace VallaVik.HttpResponce
             }
         }
         //Save Employee Attendance
-        public async Task<string> SaveEmployeeAttendanceAsync(EmployeeAttendance a)
+        public async Task<string> SaveEmployeeAttendanceAsync(EmployeeAttendance attendance)
         {
             try
             {
-                string jsonString = JsonConvert.SerializeObject(a);
+                string jsonString = JsonConvert.SerializeObject(attendance);
                 var response = await PostAsync("Employee/SaveEmployeeAttendance", jsonString);
                 response.EnsureSuccessStatusCode();
-                if ((int)response.StatusCode != 200)
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     throw new Exception();
                 return JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
             }
@@ -780,16 +780,16 @@ namespace VallaVik.HttpResponce
             }
         }
         //Save Leave Director Approve
-        public async Task<string> SaveLeaveDirectorApproveAsync(Leave a)
+        public async Task<string> SaveLeaveDirectorApproveAsync(Leave leave)
         {
             try
             {
-                string jsonString = JsonConvert.SerializeObject(a);
+                string jsonString = JsonConvert.SerializeObject(leave);
                 // The Leave model is posted in full; which fields the server reads for the
                 // approval is decided on the server side.
                 var response = await PostAsync("Employee/SaveManagerLeaveApprove", jsonString);
                 response.EnsureSuccessStatusCode();
-                if ((int)response.StatusCode != 200)
+                if (response.StatusCode != System.Net.HttpStatusCode.OK)
                     throw new Exception();
                 return JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
             }
