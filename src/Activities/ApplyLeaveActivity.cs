@@ -24,7 +24,7 @@ namespace VallaVik.Activities
         string[] ArrSpinner = { "Select" };
         /// <summary>
         /// Only "Select" is offered as a format for leave types other than 1;
-        /// spnSession_ItemSelected falls back to this array.
+        /// spnLeave_ItemSelected falls back to this array.
         /// </summary>
         string[] ArrSpinner2 = { "Select" };
 
@@ -276,12 +276,12 @@ namespace VallaVik.Activities
 
 
                     // The "SELECT" entry (id 0) goes at index 0 so that spinner position i maps
-                    // directly to ListTarget[i] in spnSession_ItemSelected.
+                    // directly to ListTarget[i] in spnLeave_ItemSelected.
                     ListTarget.Insert(0, new LeaveStockModel() { LeaveTypeId = 0, LeaveTypeName = "SELECT" });
                     ArrSpinner = ListTarget.Select(x => x.LeaveTypeName).ToArray();
                     // Attached here, after ListTarget is filled, so the index lookup in the
                     // handler always has a matching list entry.
-                    spnLeave.ItemSelected += spnSession_ItemSelected;
+                    spnLeave.ItemSelected += spnLeave_ItemSelected;
                     var adapter = new ArrayAdapter<String>(this,
                     Android.Resource.Layout.SimpleSpinnerDropDownItem, ArrSpinner);
                     spnLeave.Adapter = adapter;
@@ -305,7 +305,7 @@ namespace VallaVik.Activities
             }
         }
 
-        private void spnSession_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
+        private void spnLeave_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
         {
 
             Spinner spinner = (Spinner)sender;

@@ -199,7 +199,7 @@ namespace VallaVik.Activities
                     var adapter = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleSpinnerItem, array);
                     // The handler is attached before the adapter is set, so the first item's
                     // selection event is still seen.
-                    spnTeacher.ItemSelected += spnProgramme_ItemSelected;
+                    spnTeacher.ItemSelected += spnTeacher_ItemSelected;
                     adapter.SetDropDownViewResource(Android.Resource.Layout.SimpleSpinnerDropDownItem);
                     spnTeacher.Adapter = adapter;
 
@@ -212,7 +212,7 @@ namespace VallaVik.Activities
             }
 
         }
-        private void spnProgramme_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
+        private void spnTeacher_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
         {
             Spinner spinner = (Spinner)sender;
             // The position indexes into the filtered list, which is the same list the spinner
