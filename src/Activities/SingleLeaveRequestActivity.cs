@@ -110,14 +110,14 @@ namespace VallaVik.Activities
 
         private void BtnApplyFeed_Click(object sender, EventArgs e)
         {
-            UploadDirectorVisit();
+            SaveLeaveDirectorApprove();
         }
 
         /// <summary>
         /// Submits the reviewer's decision only when the requested days fit the applicant's
         /// balance. Otherwise the tap does nothing and shows no message.
         /// </summary>
-        private async void UploadDirectorVisit()
+        private async void SaveLeaveDirectorApprove()
         {
             if (txtFromDate.Text == "")
             {
@@ -484,7 +484,7 @@ namespace VallaVik.Activities
             String Str1 = txtFromDate.Text.Trim(); 
             String Str2 = txtToDate.Text.Trim(); 
             // Throws a FormatException for an empty or differently formatted date. Callers do not
-            // catch it; UploadDirectorVisit asks for an empty date before calling.
+            // catch it; SaveLeaveDirectorApprove asks for an empty date before calling.
             DateTime dt1 = DateTime.ParseExact(Str1, formats, new CultureInfo("en-US"), DateTimeStyles.None); 
             DateTime dt2 = DateTime.ParseExact(Str2, formats, new CultureInfo("en-US"), DateTimeStyles.None);
             if (LeaveTypeId == 1)
