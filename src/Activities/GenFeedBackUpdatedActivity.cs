@@ -128,9 +128,7 @@ namespace VallaVik.Activities
                 int id = 0;
                 int TeacherId = 0;
 
-                List<GeneralFeedbackModel> code = await HttpService.LoadGeneralFeedbackForm(StudentFeedbackRegistrationId, id, TeacherId, StudentFeedbackMasterId);
-
-                ListTarget = code;
+                ListTarget = await HttpService.LoadGeneralFeedbackForm(StudentFeedbackRegistrationId, id, TeacherId, StudentFeedbackMasterId);
 
                 // A null list is an error here, whereas an empty list means nothing is left and
                 // completes the feedback.

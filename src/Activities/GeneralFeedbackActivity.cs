@@ -138,8 +138,7 @@ namespace VallaVik.Activities
                 int id = 0;
                 int TeacherId = 0;
 
-                List<GeneralFeedbackModel> CourseTypes = await HttpService.LoadGeneralFeedbackForm(StudentFeedbackRegistrationId, id, TeacherId, StudentFeedbackMasterId);
-                ListTarget = CourseTypes;
+                ListTarget = await HttpService.LoadGeneralFeedbackForm(StudentFeedbackRegistrationId, id, TeacherId, StudentFeedbackMasterId);
                 // A null list is read as "already submitted", not as an error, and routes the
                 // student back to MainActivity.
                 if (ListTarget != null)

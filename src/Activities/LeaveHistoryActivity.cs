@@ -118,8 +118,7 @@ namespace VallaVik.Activities
                     ToDate = "No Data";
                 }
 
-                List<LeaveHistoryModel> GetTeacher = await HttpService.LoadLeaveHistory(Convert.ToInt32(EmployeeId), FromDate, ToDate);
-                leaveHistories = GetTeacher;
+                leaveHistories = await HttpService.LoadLeaveHistory(Convert.ToInt32(EmployeeId), FromDate, ToDate);
 
                 // A null result means no records; the list adapter keeps its previous contents in
                 // that case.
