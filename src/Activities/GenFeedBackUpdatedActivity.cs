@@ -125,10 +125,10 @@ namespace VallaVik.Activities
 
                 _ProgressDialog.Show();
 
-                int id = 0;
                 int TeacherId = 0;
+                int QuestionCategoryId = 0;
 
-                ListTarget = await HttpService.LoadGeneralFeedbackForm(StudentFeedbackRegistrationId, id, TeacherId, StudentFeedbackMasterId);
+                ListTarget = await HttpService.LoadGeneralFeedbackForm(StudentFeedbackRegistrationId, TeacherId, QuestionCategoryId, StudentFeedbackMasterId);
 
                 // A null list is an error here, whereas an empty list means nothing is left and
                 // completes the feedback.

@@ -135,10 +135,10 @@ namespace VallaVik.Activities
             try
             {
                 StudentHttpService HttpService = new StudentHttpService();
-                int id = 0;
                 int TeacherId = 0;
+                int QuestionCategoryId = 0;
 
-                ListTarget = await HttpService.LoadGeneralFeedbackForm(StudentFeedbackRegistrationId, id, TeacherId, StudentFeedbackMasterId);
+                ListTarget = await HttpService.LoadGeneralFeedbackForm(StudentFeedbackRegistrationId, TeacherId, QuestionCategoryId, StudentFeedbackMasterId);
                 // A null list is read as "already submitted", not as an error, and routes the
                 // student back to MainActivity.
                 if (ListTarget != null)
