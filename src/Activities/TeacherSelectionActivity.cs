@@ -137,7 +137,7 @@ namespace VallaVik.Activities
                     var adapter = new TeacherSelectionAdapter(this, teachers);
                     recyclerView_teacherList.SetAdapter(adapter);
                     // Orientation 1 is vertical in LinearLayoutManager.
-                    recyclerView_teacherList.SetLayoutManager(new LinearLayoutManager(Application.Context, 1, false));
+                    recyclerView_teacherList.SetLayoutManager(new LinearLayoutManager(Application.Context, LinearLayoutManager.Vertical, false));
                     recyclerView_teacherList.GetAdapter().NotifyDataSetChanged();
                     recyclerView_teacherList.ScheduleLayoutAnimation();
                     // Subscribed after the adapter is attached, so taps are handled only once the
