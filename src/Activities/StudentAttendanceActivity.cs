@@ -195,8 +195,8 @@ namespace VallaVik.Activities
                     // Only the logged-in employee's own entry is kept, matched by EmpCode, so the
                     // spinner normally shows one name.
                     teachers = teachers.Where(item=> EmpCode.Equals(item.EmpCode)).ToList();
-                    string[] array = teachers.Select(x => x.FullName).ToArray();
-                    var adapter = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleSpinnerItem, array);
+                    string[] teacherNames = teachers.Select(x => x.FullName).ToArray();
+                    var adapter = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleSpinnerItem, teacherNames);
                     // The handler is attached before the adapter is set, so the first item's
                     // selection event is still seen.
                     spnTeacher.ItemSelected += spnTeacher_ItemSelected;
@@ -276,8 +276,8 @@ namespace VallaVik.Activities
                     // the period.
                     if (!EmpRole.Contains("205"))
                     {
-                        foreach (var a in students) {
-                            if (a.IsPresent == "True")
+                        foreach (var student in students) {
+                            if (student.IsPresent == "True")
                             {
                                 selectallchk.Visibility = ViewStates.Gone;
                                 buttonsubmit.Visibility = ViewStates.Gone;
