@@ -112,47 +112,47 @@ namespace VallaVik.Activities
                     if (selectallchk.Checked == true)
                     {
                         selectall = "True";
-                        Intent q = new Intent(this, typeof(StudentAttendanceActivity));
-                        q.AddFlags(ActivityFlags.NewTask);
+                        Intent intent = new Intent(this, typeof(StudentAttendanceActivity));
+                        intent.AddFlags(ActivityFlags.NewTask);
                         Sessionid = Convert.ToInt32(sessionid);
-                        q.PutExtra("selectall", selectall);
-                        q.PutExtra("sessionid", Sessionid);
-                    q.PutExtra("yearid", yearid);
-                    q.PutExtra("semid", semid);
-                        q.PutExtra("SubTypeId", SubTypeId);
-                    q.PutExtra("subjectId", subjectId);
-                    q.PutExtra("sectionId", sectionId);
-                    q.PutExtra("paperId", Convert.ToInt32(paperId));
-                    q.PutExtra("subjectName", subjectName);
-                    q.PutExtra("paperName", paperName);
+                        intent.PutExtra("selectall", selectall);
+                        intent.PutExtra("sessionid", Sessionid);
+                    intent.PutExtra("yearid", yearid);
+                    intent.PutExtra("semid", semid);
+                        intent.PutExtra("SubTypeId", SubTypeId);
+                    intent.PutExtra("subjectId", subjectId);
+                    intent.PutExtra("sectionId", sectionId);
+                    intent.PutExtra("paperId", Convert.ToInt32(paperId));
+                    intent.PutExtra("subjectName", subjectName);
+                    intent.PutExtra("paperName", paperName);
                     // User is never set in this class, so a null is passed on.
-                    q.PutExtra("User", User);
-                    q.PutExtra("Date", Date);
-                    q.PutExtra("periodId", periodId);
-                    StartActivity(q);
+                    intent.PutExtra("User", User);
+                    intent.PutExtra("Date", Date);
+                    intent.PutExtra("periodId", periodId);
+                    StartActivity(intent);
                     Finish();
                     }
 
                     else
                     {
                         selectall = "False";
-                        Intent q = new Intent(this, typeof(StudentAttendanceActivity));
+                        Intent intent = new Intent(this, typeof(StudentAttendanceActivity));
                         Sessionid = Convert.ToInt32(sessionid);
-                        q.AddFlags(ActivityFlags.NewTask);
-                        q.PutExtra("selectall", selectall);
-                        q.PutExtra("sessionid", Sessionid);
-                    q.PutExtra("yearid", yearid);
-                    q.PutExtra("semid", semid);
-                        q.PutExtra("SubTypeId", SubTypeId);
-                    q.PutExtra("subjectId", subjectId);
-                    q.PutExtra("sectionId", sectionId);
-                    q.PutExtra("paperId", Convert.ToInt32(paperId));
-                    q.PutExtra("subjectName", subjectName);
-                    q.PutExtra("paperName", paperName);
-                    q.PutExtra("User", User);
-                    q.PutExtra("Date", Date);
-                    q.PutExtra("periodId", periodId);
-                    StartActivity(q);
+                        intent.AddFlags(ActivityFlags.NewTask);
+                        intent.PutExtra("selectall", selectall);
+                        intent.PutExtra("sessionid", Sessionid);
+                    intent.PutExtra("yearid", yearid);
+                    intent.PutExtra("semid", semid);
+                        intent.PutExtra("SubTypeId", SubTypeId);
+                    intent.PutExtra("subjectId", subjectId);
+                    intent.PutExtra("sectionId", sectionId);
+                    intent.PutExtra("paperId", Convert.ToInt32(paperId));
+                    intent.PutExtra("subjectName", subjectName);
+                    intent.PutExtra("paperName", paperName);
+                    intent.PutExtra("User", User);
+                    intent.PutExtra("Date", Date);
+                    intent.PutExtra("periodId", periodId);
+                    StartActivity(intent);
                     Finish();
                     }
               
@@ -165,22 +165,22 @@ namespace VallaVik.Activities
         /// </summary>
         private void BtnShowQRCode_Click(object sender, EventArgs e)
         {
-            Intent q = new Intent(this, typeof(AttendanceQRCodeActivity));
-            q.PutExtra("TeacherId_FK", Convert.ToInt32(EmployeeId));
-            q.PutExtra("SessionId", Convert.ToInt32(sessionid));
-            q.PutExtra("YearId", Convert.ToInt32(yearid));
-            q.PutExtra("SemNo", Convert.ToInt32(semid));
-            q.PutExtra("SubjectType", SubTypeId);
-            q.PutExtra("SubjectId", Convert.ToInt32(subjectId));
-            q.PutExtra("SectionId", Convert.ToInt32(sectionId));
-            q.PutExtra("Paper", Convert.ToInt32(paperId));
-            q.PutExtra("Period", Convert.ToInt32(periodId));
-            q.PutExtra("EMPCode", EmpCode);
-            q.PutExtra("Date", Date);
-            q.PutExtra("subjectName", subjectName);
-            q.PutExtra("paperName", paperName);
-            q.PutExtra("timestamp", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-            StartActivity(q);
+            Intent intent = new Intent(this, typeof(AttendanceQRCodeActivity));
+            intent.PutExtra("TeacherId_FK", Convert.ToInt32(EmployeeId));
+            intent.PutExtra("SessionId", Convert.ToInt32(sessionid));
+            intent.PutExtra("YearId", Convert.ToInt32(yearid));
+            intent.PutExtra("SemNo", Convert.ToInt32(semid));
+            intent.PutExtra("SubjectType", SubTypeId);
+            intent.PutExtra("SubjectId", Convert.ToInt32(subjectId));
+            intent.PutExtra("SectionId", Convert.ToInt32(sectionId));
+            intent.PutExtra("Paper", Convert.ToInt32(paperId));
+            intent.PutExtra("Period", Convert.ToInt32(periodId));
+            intent.PutExtra("EMPCode", EmpCode);
+            intent.PutExtra("Date", Date);
+            intent.PutExtra("subjectName", subjectName);
+            intent.PutExtra("paperName", paperName);
+            intent.PutExtra("timestamp", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            StartActivity(intent);
         }
 
         private async void BindTeacher()
@@ -397,8 +397,8 @@ namespace VallaVik.Activities
         /// </summary>
         public override void OnBackPressed()
         {
-            Intent q = new Intent(this, typeof(MainActivity));           
-            StartActivity(q);
+            Intent intent = new Intent(this, typeof(MainActivity));           
+            StartActivity(intent);
         }
     }
 
