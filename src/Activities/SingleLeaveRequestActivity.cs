@@ -481,22 +481,22 @@ namespace VallaVik.Activities
         {
             decimal count = 0;
             String[] formats = { "dd/MM/yyyy" }; 
-            String Str1 = txtFromDate.Text.Trim(); 
-            String Str2 = txtToDate.Text.Trim(); 
+            String fromDateText = txtFromDate.Text.Trim(); 
+            String toDateText = txtToDate.Text.Trim(); 
             // Throws a FormatException for an empty or differently formatted date. Callers do not
             // catch it; SaveLeaveDirectorApprove asks for an empty date before calling.
-            DateTime dt1 = DateTime.ParseExact(Str1, formats, new CultureInfo("en-US"), DateTimeStyles.None); 
-            DateTime dt2 = DateTime.ParseExact(Str2, formats, new CultureInfo("en-US"), DateTimeStyles.None);
+            DateTime leaveStartDate = DateTime.ParseExact(fromDateText, formats, new CultureInfo("en-US"), DateTimeStyles.None); 
+            DateTime leaveEndDate = DateTime.ParseExact(toDateText, formats, new CultureInfo("en-US"), DateTimeStyles.None);
             if (LeaveTypeId == 1)
             {
                 if (LeaveFormat == "Half")
                 {
                     // The whole range is halved, not just one day: 4 days in "Half" gives 2.
-                    count = (decimal.Parse(dt2.Subtract(dt1).TotalDays.ToString()) + 1) / 2;
+                    count = (decimal.Parse(leaveEndDate.Subtract(leaveStartDate).TotalDays.ToString()) + 1) / 2;
                 }
                 else
                 {
-                    count = decimal.Parse(dt2.Subtract(dt1).TotalDays.ToString()) + 1;
+                    count = decimal.Parse(leaveEndDate.Subtract(leaveStartDate).TotalDays.ToString()) + 1;
 
                 }
 
@@ -504,7 +504,7 @@ namespace VallaVik.Activities
             else
             {
 
-                count = decimal.Parse(dt2.Subtract(dt1).TotalDays.ToString()) + 1;
+                count = decimal.Parse(leaveEndDate.Subtract(leaveStartDate).TotalDays.ToString()) + 1;
             }
 
             return count;
