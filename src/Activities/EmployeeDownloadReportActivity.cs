@@ -58,11 +58,11 @@ namespace VallaVik.Activities
 
                     // The print document is named from EmpCode and FileName, e.g.
                     // "E01_Report.pdf".
-                    string jobName1 = EmpCode +"_"+ FileName + ".pdf";
+                    string jobName = EmpCode +"_"+ FileName + ".pdf";
                     PrintManager printManager = (PrintManager)GetSystemService(Context.PrintService);
                     PrintDocumentAdapter printAdapter;
                     //this code will create a print adapter from our webview content
-                    printAdapter = webview.CreatePrintDocumentAdapter(jobName1);
+                    printAdapter = webview.CreatePrintDocumentAdapter(jobName);
                     PrintAttributes.Builder printBuilder = new PrintAttributes.Builder();
                     printManager.Print("MyPrintJob", printAdapter, printBuilder.Build());
 
