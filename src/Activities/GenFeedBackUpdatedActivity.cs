@@ -187,7 +187,7 @@ namespace VallaVik.Activities
                     StartActivity(intent);
                 });
             }
-            catch (Exception op)
+            catch (Exception ex)
             {
 
             }
