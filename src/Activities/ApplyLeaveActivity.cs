@@ -316,15 +316,15 @@ namespace VallaVik.Activities
             // LeaveFormat through its ItemSelected event.
             if (LeaveTypeId == 1)
             {
-                var adapterRoom = new ArrayAdapter<String>(this,
+                var adapterLeaveFormat = new ArrayAdapter<String>(this,
                     Android.Resource.Layout.SimpleSpinnerDropDownItem, ArrLeaveFormat);
-                spnLeaveFormat.Adapter = adapterRoom;
+                spnLeaveFormat.Adapter = adapterLeaveFormat;
             }
             else
             {
-                var adapterRoom = new ArrayAdapter<String>(this,
+                var adapterLeaveFormat = new ArrayAdapter<String>(this,
                  Android.Resource.Layout.SimpleSpinnerDropDownItem, ArrSpinner2);
-                spnLeaveFormat.Adapter = adapterRoom;
+                spnLeaveFormat.Adapter = adapterLeaveFormat;
             }
         }
 
