@@ -150,11 +150,11 @@ namespace VallaVik.Activities
             // The whole loaded question list for the current teacher is sent, carrying each
             // selected answer id.
             feedbackModel.feedbackTeachersModels = ListTarget;
-            StudentHttpService studentLogin = new StudentHttpService();
+            StudentHttpService studentHttpService = new StudentHttpService();
             try
             {
                 _ProgressDialog.Show();
-                int count = await studentLogin.SaveTeacherWiseFeedback(feedbackModel);
+                int count = await studentHttpService.SaveTeacherWiseFeedback(feedbackModel);
                 // A positive count means the server saved the rows; the activity is then restarted
                 // so the rated teacher drops out of the list.
                 if (count > 0)
