@@ -61,16 +61,16 @@ namespace VallaVik.Activities
             item.Students.Add(stu);
             try
             {
-                string userdetail = await service.PostStudentAttendanceAppSubmitAsync(item);
-                if (userdetail != null)
+                string response = await service.PostStudentAttendanceAppSubmitAsync(item);
+                if (response != null)
                 {
                     loadingLayout.Visibility = ViewStates.Gone;
-                    DialogHelper.ShowDialogAlert("Response", userdetail, this);
+                    DialogHelper.ShowDialogAlert("Response", response, this);
                 }
                 else
                 {
                     loadingLayout.Visibility = ViewStates.Gone;
-                    DialogHelper.ShowDialogAlert("Something is Wrong", userdetail, this);
+                    DialogHelper.ShowDialogAlert("Something is Wrong", response, this);
                 }
             }
             catch (Exception)
