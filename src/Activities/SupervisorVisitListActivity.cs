@@ -18,7 +18,7 @@ namespace VallaVik.Activities
         private ListView _listSupervisorVisit;
         private Button _btnBackSupervisorVisitList;
         private EditText sv_SearchNumber;
-        private Button et_SearchByNumber;
+        private Button btnSearchByNumber;
         private EditText sv_Searchname;
         private Spinner spnJobStatus;
         private string selectedJobStatus = string.Empty;
@@ -39,7 +39,7 @@ namespace VallaVik.Activities
 
                 _listSupervisorVisit = FindViewById<ListView>(Resource.Id.listSupervisorVisit);
                 _btnBackSupervisorVisitList = FindViewById<Button>(Resource.Id.btnbackSupervisorVisitList);
-                et_SearchByNumber = FindViewById<Button>(Resource.Id.searchByNumberButton);
+                btnSearchByNumber = FindViewById<Button>(Resource.Id.searchByNumberButton);
                 sv_SearchNumber = FindViewById<EditText>(Resource.Id.searchByNumber);
                 spnJobStatus = FindViewById<Spinner>(Resource.Id.spnJobStatus);
                 sv_Searchname = FindViewById<EditText>(Resource.Id.searchbyname);
