@@ -127,7 +127,7 @@ namespace VallaVik.Activities
         }
 
         /// <summary>
-        /// Both the answer id and the teacher id are passed as 0, so the request covers the general
+        /// Both the teacher id and the question category id are passed as 0, so the request covers the general
         /// form as a whole.
         /// </summary>
         async void LoadTarget()

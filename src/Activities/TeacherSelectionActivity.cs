@@ -136,7 +136,6 @@ namespace VallaVik.Activities
                     lin_feedbackinstruction.Visibility = ViewStates.Visible;
                     var adapter = new TeacherSelectionAdapter(this, teachers);
                     recyclerView_teacherList.SetAdapter(adapter);
-                    // Orientation 1 is vertical in LinearLayoutManager.
                     recyclerView_teacherList.SetLayoutManager(new LinearLayoutManager(Application.Context, LinearLayoutManager.Vertical, false));
                     recyclerView_teacherList.GetAdapter().NotifyDataSetChanged();
                     recyclerView_teacherList.ScheduleLayoutAnimation();
