@@ -40,7 +40,7 @@ namespace VallaVik.Fragments
 				{
 					// The HTML is parsed into a Spanned, which is set as Spannable so that markup
 					// such as links and styling is kept.
-					text_body.SetText((Java.Lang.ICharSequence)Android.Text.Html.FromHtml(ListTarget[0].Activities_Body), Android.Widget.TextView.BufferType.Spannable);
+					text_body.SetText(Android.Text.Html.FromHtml(ListTarget[0].Activities_Body), Android.Widget.TextView.BufferType.Spannable);
 					
 				}
 				else

@@ -65,20 +65,20 @@ namespace VallaVik.Fragments
 
 
             lin_myprofile = (LinearLayout)view.FindViewById(Resource.Id.lin_myprofile);
-            lin_attendance = (LinearLayout)view.FindViewById<LinearLayout>(Resource.Id.lin_attendance);
-            lin_report = (LinearLayout)view.FindViewById<LinearLayout>(Resource.Id.lin_report);
-            lin_dairy = (LinearLayout)view.FindViewById<LinearLayout>(Resource.Id.lin_dairy);
-            lin_notice = (LinearLayout)view.FindViewById<LinearLayout>(Resource.Id.lin_notice);
-            lin_leaveapply = (LinearLayout)view.FindViewById<LinearLayout>(Resource.Id.lin_leaveapply);
-            lin_activity = (LinearLayout)view.FindViewById<LinearLayout>(Resource.Id.lin_activity);
-            lin_downloadreport = (LinearLayout)view.FindViewById<LinearLayout>(Resource.Id.lin_downloadreport);
-            lin_factultryClassReport = (LinearLayout)view.FindViewById<LinearLayout>(Resource.Id.lin_factultryClassReport);
-            lin_VCard = (LinearLayout)view.FindViewById<LinearLayout>(Resource.Id.lin_VCard);
-            lin_peerfeedback = (LinearLayout)view.FindViewById<LinearLayout>(Resource.Id.lin_peerfeedback);
-            lin_selfFeedback = (LinearLayout)view.FindViewById<LinearLayout>(Resource.Id.lin_selfFeedback);
-            lin_college_directory = (LinearLayout)view.FindViewById<LinearLayout>(Resource.Id.lin_college_directory);
-            lin_myattendance = (LinearLayout)view.FindViewById<LinearLayout>(Resource.Id.lin_myattendance);
-            lin_attendancelist = (LinearLayout)view.FindViewById<LinearLayout>(Resource.Id.lin_attendancelist);
+            lin_attendance = view.FindViewById<LinearLayout>(Resource.Id.lin_attendance);
+            lin_report = view.FindViewById<LinearLayout>(Resource.Id.lin_report);
+            lin_dairy = view.FindViewById<LinearLayout>(Resource.Id.lin_dairy);
+            lin_notice = view.FindViewById<LinearLayout>(Resource.Id.lin_notice);
+            lin_leaveapply = view.FindViewById<LinearLayout>(Resource.Id.lin_leaveapply);
+            lin_activity = view.FindViewById<LinearLayout>(Resource.Id.lin_activity);
+            lin_downloadreport = view.FindViewById<LinearLayout>(Resource.Id.lin_downloadreport);
+            lin_factultryClassReport = view.FindViewById<LinearLayout>(Resource.Id.lin_factultryClassReport);
+            lin_VCard = view.FindViewById<LinearLayout>(Resource.Id.lin_VCard);
+            lin_peerfeedback = view.FindViewById<LinearLayout>(Resource.Id.lin_peerfeedback);
+            lin_selfFeedback = view.FindViewById<LinearLayout>(Resource.Id.lin_selfFeedback);
+            lin_college_directory = view.FindViewById<LinearLayout>(Resource.Id.lin_college_directory);
+            lin_myattendance = view.FindViewById<LinearLayout>(Resource.Id.lin_myattendance);
+            lin_attendancelist = view.FindViewById<LinearLayout>(Resource.Id.lin_attendancelist);
 
             // Always puts two spaces between the parts. With no middle name, "Ann" and "Lee"
             // become "Ann  Lee".

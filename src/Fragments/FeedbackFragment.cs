@@ -115,7 +115,7 @@ namespace VallaVik.Fragments
 					var fragmenttransaction = FragmentManager.BeginTransaction();
 					fragmenttransaction.Replace(Id, manageProfileFragment);
 					fragmenttransaction.Commit();
-					((Activity)ContainerActivity).Title = " Instant Feedback";
+					ContainerActivity.Title = " Instant Feedback";
 				}
 				else
 				{
