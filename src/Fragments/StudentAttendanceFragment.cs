@@ -478,8 +478,7 @@ namespace VallaVik.Fragments
                 // All current selections are sent, including null ids for fields not yet chosen.
                 // The fields are read when the call starts, so a change made while it is pending
                 // is not seen.
-                List<Subject> objsubject = await obj.GetSubjectlistAsync(programmeCode, yearid, semid, SubTypeId, streamId, sessionid);
-                subjects = objsubject;
+                subjects = await obj.GetSubjectlistAsync(programmeCode, yearid, semid, SubTypeId, streamId, sessionid);
                 if (subjects != null)
                 {
                     // The placeholder is inserted after the fetch, so spinner position maps
