@@ -473,12 +473,12 @@ namespace VallaVik.Fragments
         {
             try
             {
-                EmployeeHttpService obj = new EmployeeHttpService();
+                EmployeeHttpService services = new EmployeeHttpService();
                 subjects.Clear();
                 // All current selections are sent, including null ids for fields not yet chosen.
                 // The fields are read when the call starts, so a change made while it is pending
                 // is not seen.
-                subjects = await obj.GetSubjectlistAsync(programmeCode, yearid, semid, SubTypeId, streamId, sessionid);
+                subjects = await services.GetSubjectlistAsync(programmeCode, yearid, semid, SubTypeId, streamId, sessionid);
                 if (subjects != null)
                 {
                     // The placeholder is inserted after the fetch, so spinner position maps
@@ -534,8 +534,8 @@ namespace VallaVik.Fragments
                 if (sections != null)
                 {
                     sections.Insert(0, new global::VallaVik.Model.Section() { SectionId = 0, SectionName = "SELECT" });
-                    var sessiontype = sections.Select(x => x.SectionName).ToArray();
-                    spnSection.Adapter = new ArrayAdapter<string>(ContainerActivity, Android.Resource.Layout.SimpleListItem1, sessiontype);
+                    var sectionNames = sections.Select(x => x.SectionName).ToArray();
+                    spnSection.Adapter = new ArrayAdapter<string>(ContainerActivity, Android.Resource.Layout.SimpleListItem1, sectionNames);
                     // For honours, the first real section is selected automatically. This assumes
                     // the service returned at least one section.
                     if (SubTypeId == "HONS")
@@ -551,8 +551,8 @@ namespace VallaVik.Fragments
                     // In this branch no selection handler is attached and the dialog is hidden
                     // only by the finally block.
                     sections.Insert(0, new global::VallaVik.Model.Section() { SectionId = 0, SectionName = "SELECT" });
-                    var sessiontype = sections.Select(x => x.SectionName).ToArray();
-                    spnSection.Adapter = new ArrayAdapter<string>(ContainerActivity, Android.Resource.Layout.SimpleListItem1, sessiontype);
+                    var sectionNames = sections.Select(x => x.SectionName).ToArray();
+                    spnSection.Adapter = new ArrayAdapter<string>(ContainerActivity, Android.Resource.Layout.SimpleListItem1, sectionNames);
                 }
             }
             catch (Exception ex)
@@ -588,14 +588,14 @@ namespace VallaVik.Fragments
                 if (period != null)
                 {
                     period.Insert(0, new global::VallaVik.Model.Period() { PeriodId = "0", PeriodName = "SELECT" });
-                    var present = period.Select(x => x.PeriodName).ToArray();
-                    spnPeriod.Adapter = new ArrayAdapter<string>(ContainerActivity, Android.Resource.Layout.SimpleListItem1, present);
+                    var periodNames = period.Select(x => x.PeriodName).ToArray();
+                    spnPeriod.Adapter = new ArrayAdapter<string>(ContainerActivity, Android.Resource.Layout.SimpleListItem1, periodNames);
                 }
                 else
                 {
                     period.Insert(0, new global::VallaVik.Model.Period() { PeriodId = "0", PeriodName = "SELECT" });
-                    var present = period.Select(x => x.PeriodName).ToArray();
-                    spnPeriod.Adapter = new ArrayAdapter<string>(ContainerActivity, Android.Resource.Layout.SimpleListItem1, present);
+                    var periodNames = period.Select(x => x.PeriodName).ToArray();
+                    spnPeriod.Adapter = new ArrayAdapter<string>(ContainerActivity, Android.Resource.Layout.SimpleListItem1, periodNames);
                 }
                 ContainerActivity.ProgressDialog.Hide();
                 spnPeriod.ItemSelected += spnPeriod_ItemSelected;
@@ -721,8 +721,8 @@ namespace VallaVik.Fragments
                     // The stream placeholder has id 0, and that value goes to the subject query
                     // when no stream is picked.
                     streams.Insert(0, new StreamModel() { StreamId = 0, StreamName = "SELECT" });
-                    var prg = streams.Select(x => x.StreamName).ToArray();
-                    spnStream.Adapter = new ArrayAdapter<string>(ContainerActivity, Android.Resource.Layout.SimpleListItem1, prg);
+                    var streamNames = streams.Select(x => x.StreamName).ToArray();
+                    spnStream.Adapter = new ArrayAdapter<string>(ContainerActivity, Android.Resource.Layout.SimpleListItem1, streamNames);
                     ContainerActivity.ProgressDialog.Hide();
                     spnStream.ItemSelected += spnStream_ItemSelected;
                 }
