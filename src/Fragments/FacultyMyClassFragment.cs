@@ -93,16 +93,16 @@ namespace VallaVik.Fragments
                 {
                     employees.Insert(0, new EmployeeAll() { EmployeeId = 0, EmployeeName = "SELECT" });
 
-                    string[] subjectArray = employees.Select(x => x.EmployeeName).ToArray();
+                    string[] employeeNames = employees.Select(x => x.EmployeeName).ToArray();
                     spnTeacher.ItemSelected += spnTeacher_ItemSelected;
-                    var adapter = new ArrayAdapter<string>(ContainerActivity, Android.Resource.Layout.SimpleListItem1, subjectArray);
+                    var adapter = new ArrayAdapter<string>(ContainerActivity, Android.Resource.Layout.SimpleListItem1, employeeNames);
                     spnTeacher.Adapter = adapter;
                     if (Convert.ToInt32(UserId) != 1)
                     {
-                        var temp = new EmployeeAll();
+                        var signedInEmployee = new EmployeeAll();
 
-                        temp = employees.Where(x => x.EmployeeId == Convert.ToInt32(UserId)).ToList()[0];
-                        spnTeacher.SetSelection(employees.IndexOf(temp));
+                        signedInEmployee = employees.Where(x => x.EmployeeId == Convert.ToInt32(UserId)).ToList()[0];
+                        spnTeacher.SetSelection(employees.IndexOf(signedInEmployee));
                     }
                     ContainerActivity.ProgressDialog.Hide();
                 }

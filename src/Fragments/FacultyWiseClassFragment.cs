@@ -219,14 +219,14 @@ namespace VallaVik.Fragments
                     spnTeacher.Adapter = adapter;
                     if (Convert.ToInt32(UserId) != 1)
                     {
-                        EmployeeAll obj = new EmployeeAll();
+                        EmployeeAll signedInEmployee = new EmployeeAll();
                         // Non-administrators are preselected as themselves. ToList()[0] throws if
                         // the faculty list has no entry whose EmployeeId matches the logged-in
                         // user.
-                        obj = employees.Where(x => x.EmployeeId == Convert.ToInt32(UserId)).ToList()[0];
+                        signedInEmployee = employees.Where(x => x.EmployeeId == Convert.ToInt32(UserId)).ToList()[0];
                         // SetSelection fires spnTeacher_ItemSelected, which sets EmployeeId to the
                         // user's own id. That id is the value sent with the report request.
-                        spnTeacher.SetSelection(employees.IndexOf(obj));
+                        spnTeacher.SetSelection(employees.IndexOf(signedInEmployee));
                     }                    
                     ContainerActivity.ProgressDialog.Hide();
 
