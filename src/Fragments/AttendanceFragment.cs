@@ -105,12 +105,12 @@ namespace VallaVik.Fragments
             try
             {
 
-                StudentHttpService p = new StudentHttpService();
+                StudentHttpService services = new StudentHttpService();
                 List<StudentAttendance> StudentList = new List<StudentAttendance>();
 
                 // Convert.ToInt32 of an empty StudentId throws a FormatException. The catch below
                 // turns it into the generic error alert.
-                StudentList = await p.GetAttendancelistAsync(Convert.ToInt32(StudentId),AttendanceDate);
+                StudentList = await services.GetAttendancelistAsync(Convert.ToInt32(StudentId),AttendanceDate);
 
                 // Only a null result shows "No Data Found". An empty list still binds and shows
                 // nothing.

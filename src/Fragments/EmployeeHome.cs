@@ -75,9 +75,9 @@ namespace VallaVik.Fragments
         {
             try
             {
-                var model = new EmployeeHttpService();
+                var services = new EmployeeHttpService();
 
-                Employee employee = await model.GetEmployeeDetailsAsync(Convert.ToInt32(EmployeeId));
+                Employee employee = await services.GetEmployeeDetailsAsync(Convert.ToInt32(EmployeeId));
 
                 if (employee != null)
                 {

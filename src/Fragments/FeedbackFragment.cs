@@ -90,7 +90,7 @@ namespace VallaVik.Fragments
 			try
 			{
 				
-				var response = new StudentHttpService();
+				var services = new StudentHttpService();
 
 
 				// Convert.ToInt32 throws on an empty StudentId. That exception is caught below and
@@ -102,7 +102,7 @@ namespace VallaVik.Fragments
 					FeedbackType = User
 				};
 
-				var feedback = await response.SaveFeedBackAsync(users); ;
+				var feedback = await services.SaveFeedBackAsync(users); ;
 
 				if (feedback != null)
 				{

@@ -62,12 +62,12 @@ namespace VallaVik.Fragments
 			try
 			{
 
-				var response = new StudentHttpService();
+				var services = new StudentHttpService();
 				List<StudentBillDetails> billDetails = new List<StudentBillDetails>();
 
 				// Convert.ToInt32 throws on a missing StudentId. That case lands in the catch and
 				// shows "Something is Wrong".
-				billDetails = await response.GetFeeslistAsync(Convert.ToInt32(StudentId));
+				billDetails = await services.GetFeeslistAsync(Convert.ToInt32(StudentId));
 
 				if (billDetails != null)
 				{
