@@ -114,13 +114,13 @@ namespace VallaVik.Fragments
 				session = await new EmployeeHttpService().GetSessionAsync();
 				if (session != null)
 				{
-					var answer = session.Select(x => x.SessionName).ToArray();
+					var spinnerItems = session.Select(x => x.SessionName).ToArray();
 					// The handler is attached before the adapter is set, because setting an
 					// adapter fires ItemSelected for position 0. That fills sessionid without the
 					// user touching the spinner.
 					spnSession.ItemSelected += spnSession_ItemSelected;
 					var adapter = new ArrayAdapter<String>(ContainerActivity,
-						Android.Resource.Layout.SimpleSpinnerItem, answer);
+						Android.Resource.Layout.SimpleSpinnerItem, spinnerItems);
 
 					spnSession.Adapter = adapter;
 					base.ContainerActivity.ProgressDialog.Hide();
@@ -154,12 +154,12 @@ namespace VallaVik.Fragments
 				examTypes = await new EmployeeHttpService().GetExamTypeAsync(ProgramId);
 				if (examTypes != null)
 				{
-					var answer = examTypes.Select(x => x.ExamType).ToArray();
+					var spinnerItems = examTypes.Select(x => x.ExamType).ToArray();
 					// The exam type handler is hooked up before the adapter is assigned, so the
 					// first type is picked up right away and its exam names load.
 					spnExamType.ItemSelected += spnExamType_ItemSelected;
 					var adapter = new ArrayAdapter<String>(ContainerActivity,
-						Android.Resource.Layout.SimpleSpinnerItem, answer);
+						Android.Resource.Layout.SimpleSpinnerItem, spinnerItems);
 					spnExamType.Adapter = adapter;
 					base.ContainerActivity.ProgressDialog.Hide();
 				}
@@ -200,10 +200,10 @@ namespace VallaVik.Fragments
 				examNames = await new EmployeeHttpService().GetExamNameAsync(ExamtypeId, StudentId);
 				if (examNames != null)
 				{
-					var answer = examNames.Select(x => x.ExamName).ToArray();
+					var spinnerItems = examNames.Select(x => x.ExamName).ToArray();
 					spnExamName.ItemSelected += spnExamName_ItemSelected;
 					var adapter = new ArrayAdapter<String>(ContainerActivity,
-						Android.Resource.Layout.SimpleSpinnerItem, answer);
+						Android.Resource.Layout.SimpleSpinnerItem, spinnerItems);
 					spnExamName.Adapter = adapter;
 					base.ContainerActivity.ProgressDialog.Hide();
 				}
