@@ -165,9 +165,9 @@ namespace VallaVik.Fragments
 
             // Only the text before the first '[' is shown as the name; a name without '[' is shown
             // whole.
-            var separated4 = Name.Split('[');
+            var nameParts = Name.Split('[');
 
-            tvUserName.Text = separated4[0];
+            tvUserName.Text = nameParts[0];
             tvCourse.Text = Clg;
             // The email TextView holds the student code, not an email.
             tvemail.Text = StuId;
