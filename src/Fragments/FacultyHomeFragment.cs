@@ -136,21 +136,21 @@ namespace VallaVik.Fragments
         /// </summary>
         private void Lin_selfFeedback_Click(object sender, EventArgs e)
         {
-            var aboutActivity = new Intent(ContainerActivity, typeof(CheckTeacherPeerFeedbackActivity));
+            var intent = new Intent(ContainerActivity, typeof(CheckTeacherPeerFeedbackActivity));
             // The host activity is finished after the launch, so Back from the new screen does not
             // return to this dashboard.
-            aboutActivity.AddFlags(ActivityFlags.NewTask);
-            aboutActivity.PutExtra("Flag", 1);
-            StartActivity(aboutActivity);
+            intent.AddFlags(ActivityFlags.NewTask);
+            intent.PutExtra("Flag", 1);
+            StartActivity(intent);
             ContainerActivity.Finish();
         }
 
         private void Lin_peerfeedback_Click(object sender, EventArgs e)
         {
-            var aboutActivity = new Intent(ContainerActivity, typeof(CheckTeacherPeerFeedbackActivity));
-            aboutActivity.AddFlags(ActivityFlags.NewTask);
-            aboutActivity.PutExtra("Flag", 2);
-            StartActivity(aboutActivity);
+            var intent = new Intent(ContainerActivity, typeof(CheckTeacherPeerFeedbackActivity));
+            intent.AddFlags(ActivityFlags.NewTask);
+            intent.PutExtra("Flag", 2);
+            StartActivity(intent);
             ContainerActivity.Finish();
         }
         /// <summary>
@@ -159,10 +159,10 @@ namespace VallaVik.Fragments
         /// </summary>
         private void Lin_attendancelist_Click(object sender, EventArgs e)
         {
-            var aboutActivity = new Intent(ContainerActivity, typeof(AttendanceHistoryActivity));
-            aboutActivity.AddFlags(ActivityFlags.NewTask);
-            aboutActivity.PutExtra("Flag", 3);
-            StartActivity(aboutActivity);
+            var intent = new Intent(ContainerActivity, typeof(AttendanceHistoryActivity));
+            intent.AddFlags(ActivityFlags.NewTask);
+            intent.PutExtra("Flag", 3);
+            StartActivity(intent);
             ContainerActivity.Finish();
         }
 
