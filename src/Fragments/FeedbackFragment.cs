@@ -20,7 +20,7 @@ namespace VallaVik.Fragments
 		private EditText FeedbackUsername, FeedbackEmail, txtFeedback;
 		Button btnFeedback;
 		RadioButton radio_Feedback, radio_Grievance;
-		public string User;
+		public string FeedbackType;
 		ISharedPreferences SR;
 		string StudentId, StudentName, Email;
 		ProgressDialog _progressDialog;
@@ -70,11 +70,11 @@ namespace VallaVik.Fragments
 			// the server expects.
 			if (radio_Feedback.Checked == true)
 			{
-				User = "Feedback";
+				FeedbackType = "Feedback";
 			}
 			else if (radio_Grievance.Checked == true)
 			{
-				User = "Grievance";
+				FeedbackType = "Grievance";
 			}
 			else
 			{
@@ -99,7 +99,7 @@ namespace VallaVik.Fragments
 				{
 					StudentId  = Convert.ToInt32(StudentId),
 					FeedbackDescription  = txtFeedback.Text,
-					FeedbackType = User
+					FeedbackType = FeedbackType
 				};
 
 				var feedback = await services.SaveFeedBackAsync(users); ;
@@ -111,9 +111,9 @@ namespace VallaVik.Fragments
 
 					// A fresh instance replaces this fragment, which resets the form after a
 					// successful send.
-					var manageProfileFragment = new FeedbackFragment();
+					var feedbackFragment = new FeedbackFragment();
 					var fragmenttransaction = FragmentManager.BeginTransaction();
-					fragmenttransaction.Replace(Id, manageProfileFragment);
+					fragmenttransaction.Replace(Id, feedbackFragment);
 					fragmenttransaction.Commit();
 					ContainerActivity.Title = " Instant Feedback";
 				}
