@@ -20,7 +20,7 @@ namespace VallaVik.Fragments
 		private EditText FeedbackUsername, FeedbackEmail, txtFeedback;
 		Button btnFeedback;
 		RadioButton radio_Feedback, radio_Grievance;
-		public string User;
+		public string FeedbackType;
 		ISharedPreferences SR;
 		string StudentId, StudentName, Email;
 		ProgressDialog _progressDialog;
@@ -70,11 +70,11 @@ namespace VallaVik.Fragments
 			// the server expects.
 			if (radio_Feedback.Checked == true)
 			{
-				User = "Feedback";
+				FeedbackType = "Feedback";
 			}
 			else if (radio_Grievance.Checked == true)
 			{
-				User = "Grievance";
+				FeedbackType = "Grievance";
 			}
 			else
 			{
@@ -90,7 +90,7 @@ namespace VallaVik.Fragments
 			try
 			{
 				
-				var response = new StudentHttpService();
+				var services = new StudentHttpService();
 
 
 				// Convert.ToInt32 throws on an empty StudentId. That exception is caught below and
@@ -99,10 +99,10 @@ namespace VallaVik.Fragments
 				{
 					StudentId  = Convert.ToInt32(StudentId),
 					FeedbackDescription  = txtFeedback.Text,
-					FeedbackType = User
+					FeedbackType = FeedbackType
 				};
 
-				var feedback = await response.SaveFeedBackAsync(users); ;
+				var feedback = await services.SaveFeedBackAsync(users); ;
 
 				if (feedback != null)
 				{
@@ -111,11 +111,11 @@ namespace VallaVik.Fragments
 
 					// A fresh instance replaces this fragment, which resets the form after a
 					// successful send.
-					var manageProfileFragment = new FeedbackFragment();
+					var feedbackFragment = new FeedbackFragment();
 					var fragmenttransaction = FragmentManager.BeginTransaction();
-					fragmenttransaction.Replace(Id, manageProfileFragment);
+					fragmenttransaction.Replace(Id, feedbackFragment);
 					fragmenttransaction.Commit();
-					((Activity)ContainerActivity).Title = " Instant Feedback";
+					ContainerActivity.Title = " Instant Feedback";
 				}
 				else
 				{
