@@ -30,8 +30,7 @@ namespace VallaVik.HttpResponce
                 }
                 // The body must be a JSON string literal. Bare text that is not quoted fails to
                 // parse and ends up as null.
-                var res = JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
-                return res;
+                return JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
             }
             catch (Exception ex)
             {
@@ -58,9 +57,7 @@ namespace VallaVik.HttpResponce
                 {
                     throw new Exception();
                 }
-                var res = JsonConvert.DeserializeObject<Users>(await response.Content.ReadAsStringAsync());
-              
-                return res;
+                return JsonConvert.DeserializeObject<Users>(await response.Content.ReadAsStringAsync());
             }
             catch (Exception ex)
             {
@@ -87,9 +84,7 @@ namespace VallaVik.HttpResponce
                 {
                     throw new Exception();
                 }
-                var res = JsonConvert.DeserializeObject<Users>(await response.Content.ReadAsStringAsync());
-
-                return res;
+                return JsonConvert.DeserializeObject<Users>(await response.Content.ReadAsStringAsync());
             }
             catch (Exception ex)
             {
@@ -116,8 +111,7 @@ namespace VallaVik.HttpResponce
                 {
                     throw new Exception();
                 }
-                var res = JsonConvert.DeserializeObject<Employee>(await response.Content.ReadAsStringAsync());
-                return res;
+                return JsonConvert.DeserializeObject<Employee>(await response.Content.ReadAsStringAsync());
             }
             catch (Exception ex)
             {
@@ -143,8 +137,7 @@ namespace VallaVik.HttpResponce
                 {
                     throw new Exception();
                 }
-                var res = JsonConvert.DeserializeObject<Employee>(await response.Content.ReadAsStringAsync());
-                return res;
+                return JsonConvert.DeserializeObject<Employee>(await response.Content.ReadAsStringAsync());
             }
             catch (Exception ex)
             {
@@ -170,8 +163,7 @@ namespace VallaVik.HttpResponce
                 {
                     throw new Exception();
                 }
-                var res = JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
-                return res;
+                return JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
             }
             catch (Exception ex)
             {
@@ -197,9 +189,7 @@ namespace VallaVik.HttpResponce
                 {
                     throw new Exception();
                 }
-                var res = JsonConvert.DeserializeObject<OTPModel>(await response.Content.ReadAsStringAsync());
-
-                return res;
+                return JsonConvert.DeserializeObject<OTPModel>(await response.Content.ReadAsStringAsync());
             }
             catch (Exception ex)
             {
@@ -230,9 +220,7 @@ namespace VallaVik.HttpResponce
                 {
                     throw new Exception();
                 }
-                var res = JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
-
-                return res;
+                return JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
             }
             catch (Exception ex)
             {

@@ -28,8 +28,7 @@ namespace VallaVik.HttpResponce
                 // and is not treated as an empty list.
                 if (responce != null)
                 {
-                    var att = JsonConvert.DeserializeObject<List<StudentAttendance>>(responce);
-                    return att;
+                    return JsonConvert.DeserializeObject<List<StudentAttendance>>(responce);
                 }
                 return null;
             }
@@ -47,8 +46,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var att = JsonConvert.DeserializeObject<List<StudentBillDetails>>(responce);
-                    return att;
+                    return JsonConvert.DeserializeObject<List<StudentBillDetails>>(responce);
                 }
                 return null;
             }
@@ -70,8 +68,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var att = JsonConvert.DeserializeObject<List<StudentBillDetails>>(responce);
-                    return att;
+                    return JsonConvert.DeserializeObject<List<StudentBillDetails>>(responce);
                 }
                 return null;
             }
@@ -94,8 +91,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var list = JsonConvert.DeserializeObject<StudentAttendanceListModel>(responce);
-                    return list;
+                    return JsonConvert.DeserializeObject<StudentAttendanceListModel>(responce);
                 }
                 return null;
             }
@@ -113,8 +109,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var list = JsonConvert.DeserializeObject<StudentAttendanceListModel>(responce);
-                    return list;
+                    return JsonConvert.DeserializeObject<StudentAttendanceListModel>(responce);
                 }
                 return null;
             }
@@ -136,8 +131,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var list = JsonConvert.DeserializeObject<List<ExamNameModel>>(responce);
-                    return list;
+                    return JsonConvert.DeserializeObject<List<ExamNameModel>>(responce);
                 }
                 return null;
             }
@@ -155,8 +149,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var list = JsonConvert.DeserializeObject<SemesterMaster>(responce);
-                    return list;
+                    return JsonConvert.DeserializeObject<SemesterMaster>(responce);
                 }
                 return null;
             }
@@ -178,8 +171,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var list = JsonConvert.DeserializeObject<List<DownloadManagerModel>>(responce);
-                    return list;
+                    return JsonConvert.DeserializeObject<List<DownloadManagerModel>>(responce);
                 }
                 return null;
             }
@@ -200,8 +192,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var list = JsonConvert.DeserializeObject<List<DownloadManagerModel>>(responce);
-                    return list;
+                    return JsonConvert.DeserializeObject<List<DownloadManagerModel>>(responce);
                 }
                 return null;
             }
@@ -219,8 +210,7 @@ namespace VallaVik.HttpResponce
                 if (responce != null)
                 {
                  
-                    var list = JsonConvert.DeserializeObject<List<GeneralFeedbackModel>>(responce);
-                    return list;
+                    return JsonConvert.DeserializeObject<List<GeneralFeedbackModel>>(responce);
                 }
                 return null;
             }
@@ -244,8 +234,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var list = JsonConvert.DeserializeObject<string>(responce);
-                    return list;
+                    return JsonConvert.DeserializeObject<string>(responce);
                 }
                 return null;
             }
@@ -266,8 +255,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var list = JsonConvert.DeserializeObject<List<ExamMarksModel>>(responce);
-                    return list;
+                    return JsonConvert.DeserializeObject<List<ExamMarksModel>>(responce);
                 }
                 return null;
             }
@@ -284,8 +272,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var list = JsonConvert.DeserializeObject<List<StudentAttendanceListModel>>(responce);
-                    return list;
+                    return JsonConvert.DeserializeObject<List<StudentAttendanceListModel>>(responce);
                 }
                 return null;
             }
@@ -305,8 +292,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var list = JsonConvert.DeserializeObject<List<AboutUs>>(responce);
-                    return list;
+                    return JsonConvert.DeserializeObject<List<AboutUs>>(responce);
                 }
                 return null;
             }
@@ -324,8 +310,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var att = JsonConvert.DeserializeObject<List<StudentBillDetails>>(responce);
-                    return att;
+                    return JsonConvert.DeserializeObject<List<StudentBillDetails>>(responce);
                 }
                 return null;
             }
@@ -350,8 +335,7 @@ namespace VallaVik.HttpResponce
                 {
                     throw new Exception();
                 }
-                var res = JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
-                return res;
+                return JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
             }
             catch (Exception ex)
             {
@@ -376,8 +360,7 @@ namespace VallaVik.HttpResponce
                 {
                     throw new Exception();
                 }
-                var res = JsonConvert.DeserializeObject<FeesPayment>(await response.Content.ReadAsStringAsync());
-                return res;
+                return JsonConvert.DeserializeObject<FeesPayment>(await response.Content.ReadAsStringAsync());
             }
             catch (Exception ex)
             {
@@ -396,8 +379,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var att = JsonConvert.DeserializeObject<List<NoticeModel>>(responce);
-                    return att;
+                    return JsonConvert.DeserializeObject<List<NoticeModel>>(responce);
                 }
                 return null;
             }
@@ -424,8 +406,7 @@ namespace VallaVik.HttpResponce
                 {
                     throw new Exception();
                 }
-                var res = JsonConvert.DeserializeObject<List<AtSummeryModel>>(await response.Content.ReadAsStringAsync());
-                return res;
+                return JsonConvert.DeserializeObject<List<AtSummeryModel>>(await response.Content.ReadAsStringAsync());
             }
             catch (Exception ex)
             {
@@ -441,8 +422,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var marks = JsonConvert.DeserializeObject<List<ExamMarksModel>>(responce);
-                    return marks;
+                    return JsonConvert.DeserializeObject<List<ExamMarksModel>>(responce);
                 }
                 return null;
             }
@@ -467,8 +447,7 @@ namespace VallaVik.HttpResponce
                 {
                     throw new Exception();
                 }
-                var res = JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
-                return res;
+                return JsonConvert.DeserializeObject<string>(await response.Content.ReadAsStringAsync());
             }
             catch (Exception ex)
             {
@@ -491,8 +470,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var lists = JsonConvert.DeserializeObject<List<FeedbackListModel>>(responce);
-                    return lists;
+                    return JsonConvert.DeserializeObject<List<FeedbackListModel>>(responce);
                 }
                 return null;
             }
@@ -510,8 +488,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var lists = JsonConvert.DeserializeObject<List<FeedbackListModel>>(responce);
-                    return lists;
+                    return JsonConvert.DeserializeObject<List<FeedbackListModel>>(responce);
                 }
                 return null;
             }
@@ -529,8 +506,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var lists = JsonConvert.DeserializeObject<List<FeedbackListModel>>(responce);
-                    return lists;
+                    return JsonConvert.DeserializeObject<List<FeedbackListModel>>(responce);
                 }
                 return null;
             }
@@ -552,8 +528,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var lists = JsonConvert.DeserializeObject<List<FeedbackListModel>>(responce);
-                    return lists;
+                    return JsonConvert.DeserializeObject<List<FeedbackListModel>>(responce);
                 }
                 return null;
             }
@@ -571,8 +546,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var lists = JsonConvert.DeserializeObject<List<FeedbackTeachersModel>>(responce);
-                    return lists;
+                    return JsonConvert.DeserializeObject<List<FeedbackTeachersModel>>(responce);
                 }
                 return null;
             }
@@ -595,8 +569,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var lists = JsonConvert.DeserializeObject<List<FeedbackFormModel>>(responce);
-                    return lists;
+                    return JsonConvert.DeserializeObject<List<FeedbackFormModel>>(responce);
                 }
                 return null;
             }
@@ -614,8 +587,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var lists = JsonConvert.DeserializeObject<List<GeneralFeedbackModel>>(responce);
-                    return lists;
+                    return JsonConvert.DeserializeObject<List<GeneralFeedbackModel>>(responce);
                 }
                 return null;
             }
@@ -642,8 +614,7 @@ namespace VallaVik.HttpResponce
                 {
                     throw new Exception();
                 }
-                var res = JsonConvert.DeserializeObject<int>(await response.Content.ReadAsStringAsync());
-                return res;
+                return JsonConvert.DeserializeObject<int>(await response.Content.ReadAsStringAsync());
             }
             catch (Exception ex)
             {
@@ -667,8 +638,7 @@ namespace VallaVik.HttpResponce
                 {
                     throw new Exception();
                 }
-                var res = JsonConvert.DeserializeObject<int>(await response.Content.ReadAsStringAsync());
-                return res;
+                return JsonConvert.DeserializeObject<int>(await response.Content.ReadAsStringAsync());
             }
             catch (Exception ex)
             {
@@ -688,8 +658,7 @@ namespace VallaVik.HttpResponce
                 var responce = await GetAsync(url);
                 if (responce != null)
                 {
-                    var att = JsonConvert.DeserializeObject<List<SubjectMain>>(responce);
-                    return att;
+                    return JsonConvert.DeserializeObject<List<SubjectMain>>(responce);
                 }
                 return null;
             }
